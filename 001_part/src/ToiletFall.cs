@@ -1,0 +1,27 @@
+using UnityEngine;
+using System.Collections;
+
+public class ToiletFall : MonoBehaviour {
+	
+	public GameObject reference;
+	public float amt;
+	public int cuantasVeces;
+	private bool toggle;
+	
+	/// <summary>
+	/// Any collider sets it off: reference moves amt per physics step, cuantasVeces times, and then
+	/// this object is destroyed.
+	/// </summary>
+	public virtual IEnumerator OnTriggerEnter(Collider other) {
+		Camera.main.audio.PlayOneShot((AudioClip)Resources.Load("sounds/PianoHit",typeof(AudioClip)));
+		for(int i = 0; i < cuantasVeces; i++) {
+			yield return new WaitForFixedUpdate();
+
+			Vector3 x6 =reference.transform.position;
+
+			x6.y =reference.transform.position.y + amt;
+			reference.transform.position = x6;
+		}
+		Destroy(gameObject);
+	}
+}
