@@ -82,7 +82,7 @@ public class Examine : MonoBehaviour{
 	/// </summary>
 	public IEnumerator Tomenu() {
 		MapMusic.Atenuar();
-		StartCoroutine(Msc.Fade(3.0f,false));
+		StartCoroutine(Msc.Fade(3,false));
 		Msc.EnableMouseLook(false);
 		Msc.EnableMovement(false);
 		yield return new WaitForSeconds(3.0f);

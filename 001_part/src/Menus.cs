@@ -25,7 +25,7 @@ public class Menus : MonoBehaviour  {
 
 
 	//Dialoguesq
-	public static void Say(String[] info)
+	public static void Say(params String[] info)
 	{
 		// The previous dialog is told to fade out before Holder[0] is replaced.
 		if(Holder[0] != null) Holder[0].SendMessage("FastFade",null);
@@ -43,7 +43,7 @@ public class Menus : MonoBehaviour  {
 	}
 	// Credits
 
-	public static void CreditsSay(String[] info)
+	public static void CreditsSay(params String[] info)
 	{
 		if(Holder[0] != null) Holder[0].SendMessage("FastFade",null);
 		Holder[0] = (GameObject)Instantiate(Resources.Load("GUI/CreditsDialog",typeof(GameObject)) , new Vector3(.5f, .1f, 200), Quaternion.identity);
@@ -694,6 +694,39 @@ public class Menus : MonoBehaviour  {
 				saveString += '1';  else saveString += '0';
 		
 		PlayerPrefs.SetString("Unlockables", saveString);
+	}
+
+	/// <summary>
+	/// Reads back the string UnlockContent saves: one '1' or '0' per index.
+	/// </summary>
+	public static void LoadUnlockables()
+	{
+		string temp = PlayerPrefs.GetString("Unlockables","");
+		for(int i = 0; i < unlockables.Length; i++)
+			unlockables[i] = i < temp.Length && temp[i] == '1';
+	}
+
+	/// <summary>
+	/// A GUIText does not wrap, so the text is broken into lines of at most lineLength characters
+	/// at the spaces.
+	/// </summary>
+	public static string FormatUnlockablesContent(string content, int lineLength = 70)
+	{
+		if(content == null) return null;
+		string formatted = "";
+		string line = "";
+		foreach(string word in content.Split(' '))
+		{
+			if(word == "") continue;
+			if(line != "" && line.Length + 1 + word.Length > lineLength)
+			{
+				formatted += line + "\n";
+				line = word;
+			}
+			else
+				line = line == "" ? word : line + " " + word;
+		}
+		return formatted + line;
 	}
 
 	public static GameObject contentUnlocked;

@@ -129,7 +129,7 @@ public partial class NotesMenu : MonoBehaviour{
 		
 		menuStuff[13] = new GameObject("ArrowPrevNote");
 		menuStuff[13].AddComponent(typeof(GUITexture));
-		menuStuff[13].AddComponent("NM-NoteScrollIcons");
+		menuStuff[13].AddComponent("NoteNavButton");
 		// Sent after AddComponent so the new component receives it. The next-note arrow gets true.
 		menuStuff[13].SendMessage("Config", false);
 		menuStuff[13].transform.position = new Vector3(.5f, .5f, 2 + numOfBaseGUIitems);
@@ -139,7 +139,7 @@ public partial class NotesMenu : MonoBehaviour{
 		
 		menuStuff[14] = new GameObject("ArrowNextNote");
 		menuStuff[14].AddComponent(typeof(GUITexture));
-		menuStuff[14].AddComponent("NM-NoteScrollIcons");
+		menuStuff[14].AddComponent("NoteNavButton");
 		menuStuff[14].SendMessage("Config", true);
 		menuStuff[14].transform.position = new Vector3(.5f, .5f, 2 + numOfBaseGUIitems);
 		menuStuff[14].transform.localScale = new Vector3(0,0,0);
@@ -173,7 +173,7 @@ public partial class NotesMenu : MonoBehaviour{
 		//Next Page button
 		menuStuff[17] = new GameObject("ArrowNextPage");
 		menuStuff[17].AddComponent(typeof(GUITexture));
-		menuStuff[17].AddComponent("NM-PageScrollIcons");
+		menuStuff[17].AddComponent("gf");
 		menuStuff[17].SendMessage("Config", true);
 		menuStuff[17].transform.position = new Vector3(.5f, .5f, 2 + numOfBaseGUIitems);
 		menuStuff[17].transform.localScale = new Vector3(0,0,0);
@@ -185,7 +185,7 @@ public partial class NotesMenu : MonoBehaviour{
 		//Previous Page button
 		menuStuff[18] = new GameObject("ArrowPrevPage");
 		menuStuff[18].AddComponent(typeof(GUITexture));
-		menuStuff[18].AddComponent("NM-PageScrollIcons");
+		menuStuff[18].AddComponent("gf");
 		menuStuff[18].SendMessage("Config", false);
 		menuStuff[18].transform.position = new Vector3(.5f, .5f, 2 + numOfBaseGUIitems);
 		menuStuff[18].transform.localScale = new Vector3(0,0,0);

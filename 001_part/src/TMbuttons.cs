@@ -1,14 +1,6 @@
 using UnityEngine;
 using System.Collections;
 
-/// <summary>
-/// Which TeleportMachine.combination slot a button changes: x, y, z are slots 0 to 2, angle is slot
-/// 3.
-/// </summary>
-public enum TMbtn
-	{
-	 	x,	 	y,	 	z,	 	angle,
-	 }
 [System.Serializable]
 public class TMbuttons : MonoBehaviour 
 {

@@ -6,8 +6,7 @@ using Boo.Lang.Runtime;
 /// Holds no instance state. The lookup is static, so it can be called without an instance of this
 /// component in a scene.
 /// </summary>
-[Serializable]
-public class TextList : MonoBehaviour
+public partial class TextList : MonoBehaviour
 {
 	/// <summary>
 	/// A known id gives a two-element array: index 0 is the title and index 1 is the body. Only ids

@@ -5,8 +5,7 @@ using UnityEngine;
 /// The class holds no state. The lookup is static, so it can be called without a TextList instance
 /// in the scene.
 /// </summary>
-[Serializable]
-public class TextList : MonoBehaviour
+public partial class TextList : MonoBehaviour
 {
 	/// <summary>
 	/// Returns a two-element array with the note title at index 0 and the body at index 1. Every

@@ -5,8 +5,7 @@ using UnityEngine;
 /// need a scene object. The serializable attribute and the MonoBehaviour base have no effect on the
 /// lookup.
 /// </summary>
-[System.Serializable]
-public class TextList : MonoBehaviour
+public partial class TextList : MonoBehaviour
 {
     /// <summary>
     /// Returns a new two-element array on every call: index 0 is the title and index 1 is the body.

@@ -5,8 +5,7 @@ using System;
 /// The class has no fields and both methods are static, so callers reach the text through the type
 /// and do not need an instance attached to a GameObject.
 /// </summary>
-[Serializable]
-public class TextList : MonoBehaviour {
+public partial class TextList : MonoBehaviour {
 
 	/// <summary>
 	/// Maps an encyclopedia entry and a paragraph number to Turkish text. Entries run from -1 to

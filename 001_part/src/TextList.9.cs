@@ -5,8 +5,7 @@ using UnityEngine;
 /// The two lookup methods are static, so they can be called without an instance of this component
 /// in a scene.
 /// </summary>
-[Serializable]
-public class TextList : MonoBehaviour
+public partial class TextList : MonoBehaviour
 {
 
 	/// <summary>
