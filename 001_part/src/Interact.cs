@@ -99,7 +99,7 @@ public class Interact : MonoBehaviour
 					for (x = 0; x < requiredItemstoActivate.Length; x++)
 					{
 						if (itemsToRemove[x] == 1)
-							Menus.RemoveItem (item);
+							Menus.RemoveItem (requiredItemstoActivate[x]);
 					}
 					Unlock ();
 				}

@@ -1,6 +1,7 @@
 // The host's part for the tests: builds what a scene or prefab would hold, and puts the engine and
 // the game's statics back to their start between tests.
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -10,18 +11,28 @@ public class EngineCollection { }
 
 public static class Host
 {
+	static Dictionary<FieldInfo, object> initial;
+
 	/// <summary>Clears the engine and sets every static of the game's classes back to its initial value.</summary>
 	public static void Reset ()
 	{
 		EngineHost.Reset();
 		EngineHost.EchoLog = false;
-		foreach (Type t in typeof(Menus).Assembly.GetTypes())
+		if (initial == null)
 		{
-			if (t.ContainsGenericParameters) continue;
-			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-			if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
+			initial = new Dictionary<FieldInfo, object>();
+			foreach (Type t in typeof(Menus).Assembly.GetTypes())
+				if (!t.ContainsGenericParameters)
+					foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+						if (!f.IsLiteral && !f.IsInitOnly) initial[f] = Copy(f.GetValue(null));
 		}
+		foreach (KeyValuePair<FieldInfo, object> f in initial) f.Key.SetValue(null, Copy(f.Value));
+	}
+
+	static object Copy (object value)
+	{
+		Array array = value as Array;
+		return array != null ? array.Clone() : value;
 	}
 
 	/// <summary>A GameObject at a position, with the given components.</summary>

@@ -1,0 +1,41 @@
+using UnityEngine;
+
+/// <summary>
+/// Turns the main camera with the mouse. Freeze comes from Msc.EnableMouseLook (true holds the
+/// view), MenuFreeze from the pause and notes menus; either one keeps the view still.
+/// SetCameraSpeed and SetInvertY come from InvertYFix and the pause menu.
+/// </summary>
+public class CameraLook : MonoBehaviour {
+	public float sensitivity = 15;
+
+	private bool frozen;
+	private bool menuFrozen;
+	private float cameraSpeed = 1;
+	private int invertY = 1;
+
+	public void Freeze (bool boolean) {
+		frozen = boolean;
+	}
+
+	public void MenuFreeze (bool boolean) {
+		menuFrozen = boolean;
+	}
+
+	public void SetCameraSpeed (float speed) {
+		cameraSpeed = speed;
+	}
+
+	// 1 keeps the mouse's Y, -1 inverts it.
+	public void SetInvertY (int invert) {
+		invertY = invert;
+	}
+
+	public void Update () {
+		if (frozen || menuFrozen) return;
+		
+		Vector3 angles = transform.localEulerAngles;
+		angles.y += Input.GetAxis("Mouse X") * sensitivity * cameraSpeed;
+		angles.x -= Input.GetAxis("Mouse Y") * sensitivity * cameraSpeed * invertY;
+		transform.localEulerAngles = angles;
+	}
+}
