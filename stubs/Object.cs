@@ -145,11 +145,18 @@ namespace UnityEngine
 		public void SendMessage (string methodName) { Scene.Send(this, methodName, null, false); }
 		public void SendMessage (string methodName, object value) { Scene.Send(this, methodName, value, true); }
 
+		/// <summary>Reaches every active object below; the error is logged only when none of them receives it.</summary>
 		internal void BroadcastMessage (string methodName, object value, bool hasValue)
 		{
-			if (!activeInHierarchy) return;
-			Scene.Send(this, methodName, value, hasValue);
-			foreach (Transform child in transform.children.ToArray()) child.gameObject.BroadcastMessage(methodName, value, hasValue);
+			if (activeInHierarchy && !Broadcast(methodName, value, hasValue)) Debug.LogError("BroadcastMessage " + methodName + " has no receiver! (" + name + ")");
+		}
+
+		bool Broadcast (string methodName, object value, bool hasValue)
+		{
+			bool received = Scene.Send(this, methodName, value, hasValue, false);
+			foreach (Transform child in transform.children.ToArray())
+				if (child.gameObject.activeInHierarchy && child.gameObject.Broadcast(methodName, value, hasValue)) received = true;
+			return received;
 		}
 	}
 
@@ -196,6 +203,13 @@ namespace UnityEngine
 		public Coroutine StartCoroutine_Auto (IEnumerator routine) { return Scene.StartCoroutine(this, routine); }
 
 		public static void print (object message) { Debug.Log(message); }
+
+		internal override Component CloneFor (GameObject go)
+		{
+			MonoBehaviour mb = (MonoBehaviour)base.CloneFor(go);
+			mb.started = false;
+			return mb;
+		}
 	}
 
 	public sealed class Transform : Component

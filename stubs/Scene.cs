@@ -111,16 +111,17 @@ namespace UnityEngine
 			return value;
 		}
 
-		internal static void Send (GameObject go, string name, object value, bool hasValue)
+		internal static bool Send (GameObject go, string name, object value, bool hasValue, bool requireReceiver = true)
 		{
-			if (!go.activeInHierarchy) return;
+			if (!go.activeInHierarchy) return false;
 			bool received = false;
 			foreach (Component c in go.components.ToArray())
 			{
 				MonoBehaviour mb = c as MonoBehaviour;
 				if (mb != null && !mb.destroyed && Invoke(mb, name, value, hasValue)) received = true;
 			}
-			if (!received) Debug.LogError("SendMessage " + name + " has no receiver! (" + go.name + ")");
+			if (!received && requireReceiver) Debug.LogError("SendMessage " + name + " has no receiver! (" + go.name + ")");
+			return received;
 		}
 
 		internal static Coroutine StartCoroutine (MonoBehaviour owner, IEnumerator routine)
@@ -261,7 +262,7 @@ namespace UnityEngine
 				pendingStart.Clear();
 				foreach (MonoBehaviour mb in starting)
 				{
-					if (mb.destroyed || mb.started) continue;
+					if (mb.destroyed || mb.started || pendingDestroy.Contains(mb) || pendingDestroy.Contains(mb.gameObject)) continue;
 					if (!mb.gameObject.inScene || !mb.gameObject.activeInHierarchy) { pendingStart.Add(mb); continue; }
 					mb.started = true;
 					Invoke(mb, "Start", null, false);

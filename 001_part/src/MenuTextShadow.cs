@@ -37,6 +37,9 @@ public class MenuTextShadow : MonoBehaviour
         // Static, so it is reset on every Start; otherwise a lock from an earlier menu visit would
         // keep all entries disabled.
         menuLock = false;
+        // The controls overlay's exit entry is the one How2Play and OutControls close with its shadow.
+        if (this.buttonType == menuButtons.OutControls)
+            controlObj[1] = this.gameObject;
         this.guiText.color = new Color(1f, 1f, 1f, 0.5f);
         if ((this.buttonType == menuButtons.NGPMenu) && GlobalVariables.WonGame())
         {

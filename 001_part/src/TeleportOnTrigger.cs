@@ -76,6 +76,7 @@ public class TeleportOnTrigger : MonoBehaviour {
 				Msc.EnableMouseLook(true);
 				// Mouse look always comes back; movement does only when UnlockMoveAfter is set.
 				Msc.EnableMovement(UnlockMoveAfter);
+				GlobalVariables.isTeleporting = false;
 			}
 		}
 	}

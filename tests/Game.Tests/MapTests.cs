@@ -174,8 +174,10 @@ public class MapTests
 		saved.spawnNumber = 2;
 		saved.skycolour = Color.red;
 		saved.specialCommand = "Gloom2Spawn";
-		DestroyIfCheckpointNumber gone = Host.Add<DestroyIfCheckpointNumber>("Door 2");
-		gone.destroyIfCheckpoint = 2;
+		// Its Awake reads the inspector value, so the scene object is made from a prefab holding it.
+		GameObject door = EngineHost.Prefab("Door 2");
+		door.AddComponent<DestroyIfCheckpointNumber>().destroyIfCheckpoint = 2;
+		GameObject gone = (GameObject)Object.Instantiate(door, Vector3.zero, Quaternion.identity);
 		DestroyIfCheckpointNumber kept = Host.Add<DestroyIfCheckpointNumber>("Door 0");
 		EngineHost.Step();
 		GameObject player = Assert.Single(EngineHost.Find("Player(Clone)"));
@@ -184,7 +186,7 @@ public class MapTests
 		Assert.True(start == null);
 		Assert.Equal(Color.red, Camera.main.backgroundColor);
 		GameObject tint = Assert.Single(EngineHost.Find("COLOR-TINT(Clone)"));
-		Assert.Equal(Camera.main.transform, tint.transform.parent);
+		Assert.Same(Camera.main.transform, tint.transform.parent);
 		Assert.True(gone == null);
 		Assert.False(kept == null);
 	}

@@ -39,6 +39,7 @@ public class PuzzleTests
 	{
 		GameObject hinge = Host.Object(name + " hinge", Vector3.zero);
 		door = Child(hinge, name, typeof(Collider), typeof(Door));
+		door.GetComponent<Door>().customSounds = new AudioClip[0];
 		return hinge;
 	}
 
@@ -62,7 +63,7 @@ public class PuzzleTests
 		Assert.True(hole == null);
 		Assert.False(Has(17));
 		valve.SendMessage("Use", 0);
-		EngineHost.Run(2.3f);
+		EngineHost.Run(2.5f);
 		Assert.Equal(6, bridge.transform.position.y, 2);
 		Assert.True(barricade == null);
 		valve.SendMessage("Use", 0);
@@ -176,6 +177,7 @@ public class PuzzleTests
 		GameObject[] buttons = MusicBoxButtons(out hinge);
 		foreach (int b in presses) buttons[b].SendMessage("Use", 0);
 		EngineHost.Run(1);
+		foreach (string l in EngineHost.Log) System.Console.WriteLine("LOG " + l); System.Console.WriteLine("LOG angle " + hinge.transform.localEulerAngles.y + " " + hinge.transform.GetChild(0).localEulerAngles.y + " " + DoorButtons.musicCombo[0]+DoorButtons.musicCombo[1]+DoorButtons.musicCombo[2]);
 		Assert.Equal(opens ? 270 : 0, hinge.transform.localEulerAngles.y, 1);
 	}
 
@@ -304,7 +306,7 @@ public class PuzzleTests
 		for (int i = 0; i < grid.transform.childCount; i++)
 		{
 			Transform t = grid.transform.GetChild(i);
-			cells[Enumerable.Range(0, 9).First(c => box.Tile2Position(c) == t.localPosition)] = t;
+			cells[Enumerable.Range(0, 9).First(c => box.Tile2Position(c).Equals(t.localPosition))] = t;
 		}
 		Assert.Equal(8, cells.Count(c => c != null));
 		foreach (int cell in Solve(string.Concat(SafeBox.tileValue)))

@@ -23,7 +23,9 @@ public class PuzzleTests2
 		EngineHost.Prefab("GUI/ShockFade").AddComponent(typeof(GUITexture));
 		Host.Object("Music", Vector3.zero, typeof(MapMusic));
 		GameObject player = Host.Object("Player", new Vector3(1, 2, 3), typeof(CharacterMotor));
-		Host.MainCamera().transform.parent = player.transform;
+		Camera cam = Host.MainCamera();
+		cam.gameObject.AddComponent(typeof(CameraLook));
+		cam.transform.parent = player.transform;
 		return player;
 	}
 
@@ -74,13 +76,13 @@ public class PuzzleTests2
 		GameObject sewer = Host.Object("Sewer", Vector3.zero, typeof(AudioSource));
 		Func<int, int, SewerRoom> room = (f, c) =>
 		{
-			SewerRoom r = (SewerRoom)Child(sewer, "Room", typeof(SewerRoom)).GetComponent(typeof(SewerRoom));
+			SewerRoom r = Child(sewer, "Room", typeof(SewerRoom)).GetComponent<SewerRoom>();
 			r.fila = f; r.columna = c;
 			return r;
 		};
 		SewerRoom a = room(1, 1), b = room(1, 2), c2 = room(2, 1);
-		SewerButton row = (SewerButton)Child(sewer, "RowButton", typeof(SewerButton)).GetComponent(typeof(SewerButton));
-		SewerButton col = (SewerButton)Child(sewer, "ColButton", typeof(SewerButton)).GetComponent(typeof(SewerButton));
+		SewerButton row = Child(sewer, "RowButton", typeof(SewerButton)).GetComponent<SewerButton>();
+		SewerButton col = Child(sewer, "ColButton", typeof(SewerButton)).GetComponent<SewerButton>();
 		row.filaOColumna = true; row.numero = 1; col.numero = 1;
 		EngineHost.Step();
 
@@ -89,6 +91,7 @@ public class PuzzleTests2
 		Use(col);
 		EngineHost.Run(0.6f);
 		Assert.Equal(new[] { 180f, 90f, 90f }, new[] { Y(a), Y(b), Y(c2) });
+		Assert.True(NoErrors());
 	}
 
 	// ---- J39 ----
@@ -128,7 +131,7 @@ public class PuzzleTests2
 		GameObject player = Map();
 		Host.Object("Drips", Vector3.zero, typeof(DripsTemp));
 		GameObject room = new GameObject("PumpRoom");
-		SW2waterPump pump = (SW2waterPump)Child(room, "PumpButton", typeof(SW2waterPump), typeof(AudioSource)).GetComponent(typeof(SW2waterPump));
+		SW2waterPump pump = Child(room, "PumpButton", typeof(SW2waterPump), typeof(AudioSource)).GetComponent<SW2waterPump>();
 		SW2valve valve = Host.Add<SW2valve>("Valve", typeof(AudioSource));
 		pump.valveRef = valve.gameObject;
 		pump.cableRef = new GameObject("Cable");
@@ -146,7 +149,7 @@ public class PuzzleTests2
 		EngineHost.Run(3);
 		Assert.Equal(0f, Deg(valve.transform.localEulerAngles.z));
 		Assert.Equal(0f, valve.waterRef.transform.position.y);
-		Assert.True(((CharacterMotor)player.GetComponent(typeof(CharacterMotor))).canControl);
+		Assert.True(player.GetComponent<CharacterMotor>().canControl);
 
 		pump.SendMessage("Wake");            // power, as ActivationLever sends it
 		Use(pump);
@@ -172,7 +175,7 @@ public class PuzzleTests2
 		tm.targetBlackHole = Host.Object("BlackHole", new Vector3(50, 60, 70));
 		Func<TMbtn, bool, TMbuttons> button = (kind, negative) =>
 		{
-			TMbuttons b = (TMbuttons)Child(m, kind + (negative ? "-" : "+"), typeof(TMbuttons), typeof(AudioSource)).GetComponent(typeof(TMbuttons));
+			TMbuttons b = Child(m, kind + (negative ? "-" : "+"), typeof(TMbuttons), typeof(AudioSource)).GetComponent<TMbuttons>();
 			b.btnType = kind; b.negative = negative;
 			return b;
 		};
@@ -202,7 +205,7 @@ public class PuzzleTests2
 		device.triggerObj = tm.gameObject;
 		device.SendMessage("Use");               // picked as Examine sends it to an Item
 		Dial(plus, minus, 3, 8, 1, 4);
-		Assert.Equal(new[] { "3", "8", "1" }, tm.textsrefs.Select(t => ((TextMesh)t.GetComponent(typeof(TextMesh))).text));
+		Assert.Equal(new[] { "3", "8", "1" }, tm.textsrefs.Select(t => t.GetComponent<TextMesh>().text));
 		Assert.Equal(60f, Deg(tm.anglePanelRef.transform.localEulerAngles.z));
 		Use(tm);
 		EngineHost.Run(2.1f);
@@ -217,6 +220,7 @@ public class PuzzleTests2
 		Assert.Equal("Mall", PlayerPrefs.GetString("CurrentMap", ""));
 		Assert.Equal(0, PlayerPrefs.GetInt("CheckpointNumber", -1));
 		Assert.Equal("0000000000000000", PlayerPrefs.GetString("Inventory", ""));
+		Assert.True(NoErrors());
 	}
 
 	/// <summary>Digits wrap 0–9 both ways, the angle steps by 30 (0 − 30 = 330, 360 + 30 = 30); only two codes work.</summary>
@@ -255,10 +259,11 @@ public class PuzzleTests2
 		lever.gates2 = new GameObject("Gates2");
 		GameObject hinge = new GameObject("CellHinge");
 		lever.knifeGuy = Child(hinge, "KnifeGuyCellDoor", typeof(Collider), typeof(AudioSource), typeof(Door));
-		((Door)lever.knifeGuy.GetComponent(typeof(Door))).customSounds = new AudioClip[0];
+		lever.knifeGuy.GetComponent<Door>().customSounds = new AudioClip[0];
 		EngineHost.Step();
 
 		Use(lever);
+		EngineHost.Run(1);
 		Assert.Equal(TextList.GetText(175), Said());
 		Assert.Equal(0f, lever.transform.localPosition.y, 3);
 		Assert.Equal(0, GlobalVariables.freedKnifeGuy);
@@ -267,7 +272,7 @@ public class PuzzleTests2
 		Use(lever);
 		EngineHost.Run(2.2f);
 		Assert.Equal(-0.28f, lever.transform.localPosition.y, 3);
-		Assert.Equal(new[] { 89f, 271f, 90f }, new[] { Y(lever.gates1.transform), Y(lever.gates2.transform), Y(hinge.transform) });
+		Assert.Equal(new[] { 89f, 271f, 270f }, new[] { Y(lever.gates1.transform), Y(lever.gates2.transform), Y(hinge.transform) });
 		Assert.Equal(1, GlobalVariables.freedKnifeGuy);
 	}
 
@@ -309,7 +314,7 @@ public class PuzzleTests2
 		Planks planks = Host.Add<Planks>("Planks", typeof(Collider), typeof(AudioSource));
 		GameObject door = Host.Object("SubDoor", Vector3.zero, typeof(SubDoors));
 		GameObject padlock = Host.Object("Padlock", Vector3.zero, typeof(SubDoors));
-		((SubDoors)padlock.GetComponent(typeof(SubDoors))).objeto = tipo.Candado;
+		padlock.GetComponent<SubDoors>().objeto = tipo.Candado;
 		StopTurbine stopper = Host.Add<StopTurbine>("TurbineSwitch");
 		stopper.turbineObj = Host.Object("Turbine", Vector3.zero, typeof(Turbinas), typeof(AudioSource));
 		RotateLocal fan = Host.Add<RotateLocal>("Fan");

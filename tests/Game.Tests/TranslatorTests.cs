@@ -63,4 +63,3 @@ public class TranslatorTests
 		Assert.Equal(saving, TextList.GetText(15));
 	}
 }
-public class ZzDebugTmp { [Fact] public void D() { var t = typeof(TextList); System.Console.WriteLine("TI " + (t.TypeInitializer != null)); Host.Reset(); Assert.NotNull(TextList.langs); } }
