@@ -26,7 +26,8 @@ namespace Boo.Lang
 
 		object IEnumerator.Current { get { return _current; } }
 
-		public abstract bool MoveNext ();
+		/// <summary>Each generator overrides it; one that does not yields nothing.</summary>
+		public virtual bool MoveNext () { return false; }
 
 		public void Reset () { _state = 0; }
 

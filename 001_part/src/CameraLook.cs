@@ -6,8 +6,6 @@ using UnityEngine;
 /// SetCameraSpeed and SetInvertY come from InvertYFix and the pause menu.
 /// </summary>
 public class CameraLook : MonoBehaviour {
-	public float sensitivity = 15;
-
 	private bool frozen;
 	private bool menuFrozen;
 	private float cameraSpeed = 1;
@@ -34,8 +32,8 @@ public class CameraLook : MonoBehaviour {
 		if (frozen || menuFrozen) return;
 		
 		Vector3 angles = transform.localEulerAngles;
-		angles.y += Input.GetAxis("Mouse X") * sensitivity * cameraSpeed;
-		angles.x -= Input.GetAxis("Mouse Y") * sensitivity * cameraSpeed * invertY;
+		angles.y += Input.GetAxis("Mouse X") * cameraSpeed;
+		angles.x -= Input.GetAxis("Mouse Y") * cameraSpeed * invertY;
 		transform.localEulerAngles = angles;
 	}
 }

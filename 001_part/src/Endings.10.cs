@@ -15,7 +15,8 @@ public partial class Endings : MonoBehaviour
 	/// </summary>
 	public bool skip = true;
 	/// <summary>
-	/// The boy the narrations are about; the Spanish and Turkish texts write his name in.
+	/// The boy the narrations are about: where the English and Polish texts put playerName, the
+	/// Spanish and Turkish ones write "Ethan".
 	/// </summary>
 	public string playerName = "Ethan";
 
@@ -42,7 +43,7 @@ public partial class Endings : MonoBehaviour
 
 	/// <summary>
 	/// Japanese has no narration of this ending: it gets the English one, as languages without a
-	/// picture of their own get the English one (TextList.SetText, ControlsPic).
+	/// sign picture of their own get the English one (TextList.SetText).
 	/// </summary>
 	public virtual void BadB()
 	{
@@ -173,17 +174,4 @@ public partial class Endings : MonoBehaviour
 		}
 	}
 
-	internal sealed partial class EndingBadEndSequenceLeftGenerator : GenericGenerator<WaitForSeconds>
-	{
-		internal sealed partial class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
-		{
-			/// <summary>
-			/// The sequence was never written and nothing starts it: it yields nothing.
-			/// </summary>
-			public override bool MoveNext()
-			{
-				return false;
-			}
-		}
-	}
 }

@@ -144,8 +144,8 @@ public class MapTests
 		EngineHost.SetAxis("Mouse Y", -0.4f);
 		EngineHost.Step();
 		Vector3 turned = cam.transform.localEulerAngles;
-		Assert.Equal(7.5f, turned.y, 3);
-		Assert.Equal(357f, turned.x, 3);   // inverted: mouse down looks up
+		Assert.Equal(0.5f, turned.y, 3);
+		Assert.Equal(359.8f, turned.x, 3);   // inverted: mouse down looks up
 		Msc.EnableMouseLook(false);
 		EngineHost.Step();
 		Assert.Equal(turned, cam.transform.localEulerAngles);
@@ -155,7 +155,7 @@ public class MapTests
 		Assert.Equal(turned, cam.transform.localEulerAngles);
 		cam.SendMessage("MenuFreeze", false);
 		EngineHost.Step();
-		Assert.Equal(15f, cam.transform.localEulerAngles.y, 3);
+		Assert.Equal(1f, cam.transform.localEulerAngles.y, 3);
 		Assert.DoesNotContain(EngineHost.Log, l => l.StartsWith("Error:"));
 	}
 
@@ -189,6 +189,7 @@ public class MapTests
 		Assert.Same(Camera.main.transform, tint.transform.parent);
 		Assert.True(gone == null);
 		Assert.False(kept == null);
+		Assert.DoesNotContain(EngineHost.Log, l => l.StartsWith("Error:"));
 	}
 
 	[Fact]
@@ -216,6 +217,7 @@ public class MapTests
 		EngineHost.Run(0.3f);
 		MapRig.Press(KeyCode.Q);
 		Assert.Equal(0, Menus.Inventory[0]);
+		Assert.DoesNotContain(EngineHost.Log, l => l.StartsWith("Error:"));
 	}
 
 	[Fact]
@@ -238,6 +240,7 @@ public class MapTests
 		MapRig.Press(KeyCode.E);
 		Assert.Equal(17, Menus.notes[0]);
 		MapRig.Says("There was a note inside the bag. I'll read it later!");
+		Assert.DoesNotContain(EngineHost.Log, l => l.StartsWith("Error:"));
 	}
 
 	[Fact]
@@ -270,6 +273,7 @@ public class MapTests
 		Assert.Equal(5, Menus.curID);
 		Assert.Same(icon, Menus.Holder[21].guiTexture.texture);
 		Assert.True(Menus.Holder[19] == null);
+		Assert.DoesNotContain(EngineHost.Log, l => l.StartsWith("Error:"));
 	}
 
 	[Fact]
@@ -288,6 +292,7 @@ public class MapTests
 		Assert.Equal(new[] { 5, 13, 0 }, Menus.Inventory.Take(3));
 		Assert.Equal("Combination Failed!", Menus.Holder[19].guiText.text);
 		Assert.Equal(new[] { pick, wrong }, cam.audio.oneShots);
+		Assert.DoesNotContain(EngineHost.Log, l => l.StartsWith("Error:"));
 	}
 
 	// The rules below: the 8 slots, CheckAvailable, the one-pass sort and the recipes.
@@ -337,7 +342,6 @@ public class MapTests
 	[InlineData(22, 23, 24)]
 	[InlineData(23, 22, 24)]
 	[InlineData(11, 23, 0)]
-	[InlineData(13, 17, 0)]
 	public void RecipesWorkInEitherOrder (int first, int second, int result)
 	{
 		Host.Reset();

@@ -14,10 +14,8 @@ public class SpeedProbe : MonoBehaviour
 }
 
 [Collection("Engine")]
-public class MapTests2 : IDisposable
+public class MapTests2
 {
-	public void Dispose () { foreach (string l in EngineHost.Log) if (l.StartsWith("Error")) System.IO.File.AppendAllText("/tmp/errs.txt", l.Split('\n')[0] + "\n"); }
-
 	/// <summary>A map as the host builds it: English texts, the black vignette, the dialog prefabs
 	/// (GUIText + Dialog / CreditsDialog), the map's music (volume 0.5) and the player rig (tag Player,
 	/// collider, CharacterMotor, the main camera as its child). Returns the player.</summary>
@@ -195,6 +193,21 @@ public class MapTests2 : IDisposable
 		EngineHost.Run(2.5f);
 		Assert.True(save == null);
 		Assert.Empty(EngineHost.Objects.FindAll(g => g.guiText != null && g.guiText.text == "Saving Progress"));
+	}
+
+	[Fact]
+	public void J24_MapCheckpointSavesOnlyTheMapOnceAndGoes ()
+	{
+		GameObject player = Map("Mall");
+		PlayerPrefs.SetInt("CheckpointNumber", 1);
+		SaveGameCP save = Host.Add<SaveGameCP>("Checkpoint", typeof(Collider));
+		save.mapName = "Mall";
+		Enter(save.gameObject, player);
+		Assert.Equal("Mall", PlayerPrefs.GetString("CurrentMap", ""));
+		Assert.Equal(1, PlayerPrefs.GetInt("CheckpointNumber"));
+		EngineHost.Run(2.5f);
+		Assert.True(save == null);
+		Assert.False(SaveGameCP.isSaving);
 	}
 
 	[Fact]

@@ -177,7 +177,6 @@ public class PuzzleTests
 		GameObject[] buttons = MusicBoxButtons(out hinge);
 		foreach (int b in presses) buttons[b].SendMessage("Use", 0);
 		EngineHost.Run(1);
-		foreach (string l in EngineHost.Log) System.Console.WriteLine("LOG " + l); System.Console.WriteLine("LOG angle " + hinge.transform.localEulerAngles.y + " " + hinge.transform.GetChild(0).localEulerAngles.y + " " + DoorButtons.musicCombo[0]+DoorButtons.musicCombo[1]+DoorButtons.musicCombo[2]);
 		Assert.Equal(opens ? 270 : 0, hinge.transform.localEulerAngles.y, 1);
 	}
 
