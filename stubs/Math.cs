@@ -65,7 +65,7 @@ namespace UnityEngine
 
 		internal static Quaternion Euler (Vector3 e)
 		{
-			return AngleAxis(e.y, new Vector3(0, 1, 0)) * AngleAxis(e.x, new Vector3(1, 0, 0)) * AngleAxis(e.z, new Vector3(0, 0, 1));
+			return Mul(Mul(AngleAxis(e.y, new Vector3(0, 1, 0)), AngleAxis(e.x, new Vector3(1, 0, 0))), AngleAxis(e.z, new Vector3(0, 0, 1)));
 		}
 
 		internal static Vector3 ToEuler (Quaternion q)
@@ -90,7 +90,7 @@ namespace UnityEngine
 
 		internal static Quaternion Inverse (Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
 
-		public static Quaternion operator * (Quaternion a, Quaternion b)
+		internal static Quaternion Mul (Quaternion a, Quaternion b)
 		{
 			return new Quaternion(
 				a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
@@ -99,9 +99,9 @@ namespace UnityEngine
 				a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
 		}
 
-		public static Vector3 operator * (Quaternion q, Vector3 v)
+		internal static Vector3 Rotate (Quaternion q, Vector3 v)
 		{
-			Quaternion p = q * new Quaternion(v.x, v.y, v.z, 0) * Inverse(q);
+			Quaternion p = Mul(Mul(q, new Quaternion(v.x, v.y, v.z, 0)), Inverse(q));
 			return new Vector3(p.x, p.y, p.z);
 		}
 	}

@@ -258,12 +258,12 @@ namespace UnityEngine
 			get
 			{
 				if (parentTransform == null) return localPos;
-				return parentTransform.rotation * Vector3.Scale(parentTransform.lossyScale, localPos) + parentTransform.position;
+				return Quaternion.Rotate(parentTransform.rotation, Vector3.Scale(parentTransform.lossyScale, localPos)) + parentTransform.position;
 			}
 			set
 			{
 				if (parentTransform == null) { localPos = value; return; }
-				Vector3 p = Quaternion.Inverse(parentTransform.rotation) * (value - parentTransform.position);
+				Vector3 p = Quaternion.Rotate(Quaternion.Inverse(parentTransform.rotation), value - parentTransform.position);
 				Vector3 s = parentTransform.lossyScale;
 				localPos = new Vector3(s.x == 0 ? 0 : p.x / s.x, s.y == 0 ? 0 : p.y / s.y, s.z == 0 ? 0 : p.z / s.z);
 			}
@@ -271,8 +271,8 @@ namespace UnityEngine
 
 		public Quaternion rotation
 		{
-			get { return parentTransform == null ? localRotation : parentTransform.rotation * localRotation; }
-			set { localEulerAngles = Quaternion.ToEuler(parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value); }
+			get { return parentTransform == null ? localRotation : Quaternion.Mul(parentTransform.rotation, localRotation); }
+			set { localEulerAngles = Quaternion.ToEuler(parentTransform == null ? value : Quaternion.Mul(Quaternion.Inverse(parentTransform.rotation), value)); }
 		}
 
 		public Vector3 eulerAngles
@@ -281,8 +281,8 @@ namespace UnityEngine
 			set { rotation = Quaternion.Euler(value); }
 		}
 
-		public Vector3 forward { get { return rotation * new Vector3(0, 0, 1); } }
-		public Vector3 up { get { return rotation * new Vector3(0, 1, 0); } }
+		public Vector3 forward { get { return Quaternion.Rotate(rotation, new Vector3(0, 0, 1)); } }
+		public Vector3 up { get { return Quaternion.Rotate(rotation, new Vector3(0, 1, 0)); } }
 
 		public Transform GetChild (int index) { return children[index]; }
 
