@@ -69,13 +69,7 @@ public partial class TRANSLATOR : MonoBehaviour
 	/// </summary>
 	public static void Load_Endings_Text() 
 	{
-		var keys = ReadKeys(fileText2);
-		string text;
-		for(int i = 0; i < endingTexts.Length; i++)
-		{
-			if(keys.TryGetValue(Num2StringB(i), out text))
-				endingTexts[i] = text;
-		}
+		LoadNumbered(fileText2, endingTexts);
 	}
 	
 	/// <summary>
@@ -83,12 +77,17 @@ public partial class TRANSLATOR : MonoBehaviour
 	/// </summary>
 	public static void Load_Credits_Text() 
 	{
-		var keys = ReadKeys(fileText3);
+		LoadNumbered(fileText3, creditstexts);
+	}
+	
+	static void LoadNumbered(string fileText, string[] texts) 
+	{
+		var keys = ReadKeys(fileText);
 		string text;
-		for(int i = 0; i < creditstexts.Length; i++)
+		for(int i = 0; i < texts.Length; i++)
 		{
 			if(keys.TryGetValue(Num2StringB(i), out text))
-				creditstexts[i] = text;
+				texts[i] = text;
 		}
 	}
 	
