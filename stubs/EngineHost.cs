@@ -7,9 +7,6 @@ namespace UnityEngine
 {
 	public static class EngineHost
 	{
-		/// <summary>Seconds in one simulated frame (also the fixed step).</summary>
-		public const float FrameTime = Scene.FrameTime;
-
 		/// <summary>Forgets every object, asset, preference, input and log line.</summary>
 		public static void Reset (int seed = 1)
 		{
@@ -45,10 +42,10 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>Runs frames for this much simulated time.</summary>
+		/// <summary>Runs frames of 0.02 s for this much simulated time.</summary>
 		public static void Run (float seconds)
 		{
-			Step((int)Math.Ceiling(seconds / FrameTime - 1e-4));
+			Step((int)Math.Ceiling(seconds / Scene.FrameTime - 1e-4));
 		}
 
 		/// <summary>The key counts as pressed during the next frame (GetKeyDown, and OnGUI's key event).</summary>

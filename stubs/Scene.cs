@@ -256,18 +256,19 @@ namespace UnityEngine
 		{
 			frame++;
 			time += FrameTime;
-			while (pendingStart.Count > 0)
+			// Objects made by a Start start in the same frame; inactive ones wait.
+			for (bool startedAny = true; startedAny; )
 			{
+				startedAny = false;
 				MonoBehaviour[] starting = pendingStart.ToArray();
 				pendingStart.Clear();
 				foreach (MonoBehaviour mb in starting)
 				{
 					if (mb.destroyed || mb.started || pendingDestroy.Contains(mb) || pendingDestroy.Contains(mb.gameObject)) continue;
 					if (!mb.gameObject.inScene || !mb.gameObject.activeInHierarchy) { pendingStart.Add(mb); continue; }
-					mb.started = true;
+					mb.started = startedAny = true;
 					Invoke(mb, "Start", null, false);
 				}
-				if (pendingStart.All(mb => !mb.destroyed && !mb.started && (!mb.gameObject.inScene || !mb.gameObject.activeInHierarchy))) break;
 			}
 			CallAll("Update");
 			foreach (Coroutine co in coroutines.ToArray())
@@ -289,7 +290,7 @@ namespace UnityEngine
 			EndOfFrame();
 		}
 
-		internal static void EndOfFrame ()
+		static void EndOfFrame ()
 		{
 			while (pendingDestroy.Count > 0)
 			{

@@ -26,8 +26,7 @@ namespace UnityEngine
 		LeftBracket, Backslash, RightBracket, Caret, Underscore, BackQuote,
 		A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
 		Numlock, CapsLock, ScrollLock, RightShift, LeftShift, RightControl, LeftControl, RightAlt, LeftAlt,
-		RightCommand, RightApple, LeftApple, LeftWindows, RightWindows, AltGr, Help, Print, SysReq, Break, Menu,
-		Mouse0, Mouse1, Mouse2
+		RightCommand, RightApple, LeftApple, LeftWindows, RightWindows, AltGr, Help, Print, SysReq, Break, Menu, Mouse2
 	}
 
 	public static class Application
@@ -144,7 +143,6 @@ namespace UnityEngine
 	{
 		internal static Resolution desktop = new Resolution { width = 1920, height = 1080 };
 		internal static int w = 1024, h = 768;
-		internal static bool fullScreen;
 
 		public static Resolution currentResolution { get { return desktop; } }
 		public static int width { get { return w; } }
@@ -156,7 +154,6 @@ namespace UnityEngine
 		{
 			w = width;
 			h = height;
-			fullScreen = fullscreen;
 		}
 	}
 
