@@ -201,6 +201,7 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine (IEnumerator routine) { return Scene.StartCoroutine(this, routine); }
 		public Coroutine StartCoroutine_Auto (IEnumerator routine) { return Scene.StartCoroutine(this, routine); }
+		public void StopAllCoroutines () { foreach (Coroutine co in Scene.coroutines) if (co.owner == this) co.done = true; }
 
 		public static void print (object message) { Debug.Log(message); }
 

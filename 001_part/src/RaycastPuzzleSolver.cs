@@ -11,6 +11,10 @@ public GameObject bridgeColliderRef;
 public void Start () {
 }
 
+public void Update () {
+CheckPath();
+}
+
 /// <summary>
 /// Each of the five rays reaches 1 unit. A hit piece's grandparent collider is turned off when the
 /// ray before it also hit; the first ray's hit is always turned off.

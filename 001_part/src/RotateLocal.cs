@@ -123,6 +123,7 @@ public class RotateLocal : MonoBehaviour
 
 	public virtual void Stop()
 	{
+		StopAllCoroutines();
 	}
 
 	public virtual void Main()

@@ -111,7 +111,20 @@ public class PuzzleTests2
 		RotaRoomsButtom[] solids = Enumerable.Range(0, 4).Select(i => part(RotaRooms.RoomSolid1 + i)).ToArray();
 		RotaRoomsButtom next = part(RotaRooms.Next), prev = part(RotaRooms.Prev);
 		RotaRoomsButtom right = part(RotaRooms.ToRight), left = part(RotaRooms.ToLeft);
+		// Each room's path piece lies 1 ahead of it; the solver's rays 1–4 meet them only at 0°.
+		RaycastPuzzleSolver solver = Host.Add<RaycastPuzzleSolver>("Solver");
+		solver.bridgeColliderRef = Host.Object("Bridge", new Vector3(0, 50, 0), typeof(Collider));
+		solver.rayasters = Enumerable.Range(0, 5).Select(k => Host.Object("Ray" + k, new Vector3(10 * k, 0, 0.1f))).ToArray();
+		for (int i = 0; i < 4; i++)
+		{
+			solids[i].gameObject.AddComponent(typeof(Collider));
+			solids[i].transform.position = new Vector3(10 * (i + 1), 0, 0);
+			GameObject path = Child(Child(solids[i].gameObject, "Floor"), "Path", typeof(Collider));
+			path.transform.localPosition = new Vector3(0, 0, 1);
+			path.transform.localScale = new Vector3(0.1f, 1, 1);
+		}
 		EngineHost.Step();
+		Assert.False(solver.bridgeColliderRef.collider.enabled);
 
 		Use(next);
 		Use(right, 0, 2);  // room 2: +10
@@ -121,6 +134,14 @@ public class PuzzleTests2
 		Assert.Equal(new[] { 0f, 10f, 0f, 355f }, panels.Select(Y));
 		Assert.Equal(Color.red, panels[3].renderer.material.color);
 		Assert.Equal(Color.white, panels[1].renderer.material.color);
+		EngineHost.Step();
+		Assert.True(solver.bridgeColliderRef.collider.enabled);
+
+		Use(right);        // room 4 back to 0
+		Use(next, 0, 2);   // 4 → 1 → 2
+		Use(left, 0, 2);   // room 2 back to 0
+		EngineHost.Step();
+		Assert.False(solver.bridgeColliderRef.collider.enabled);
 	}
 
 	// ---- J40 ----
@@ -334,14 +355,21 @@ public class PuzzleTests2
 		Assert.Equal(0.8f, door.transform.localPosition.x, 3);
 		Assert.True(padlock == null);
 		Assert.True(Y(fan) > 0);
+		fan.SendMessage("Wake");            // off: it stands still
+		float fanY = Y(fan);
+		EngineHost.Run(0.2f);
+		Assert.Equal(fanY, Y(fan));
 
 		door.SendMessage("Activate");
 		stopper.SendMessage("Activate");
+		fan.SendMessage("Wake");            // on again, past its ramp within 2 s
 		EngineHost.Run(2);
 		float turbineY = Y(stopper.turbineObj.transform);
+		fanY = Y(fan);
 		EngineHost.Run(0.5f);
 		Assert.Equal(0f, door.transform.localPosition.x, 3);
 		Assert.Equal(turbineY, Y(stopper.turbineObj.transform));
+		Assert.Equal(Deg(fanY + 25 * fan.speed), Y(fan));   // 25 fixed steps at its own speed
 		Assert.True(stopper.turbineObj.audio.volume <= 0.05f);
 	}
 
