@@ -1,5 +1,6 @@
 // Stand-in for Unity's built-in components and assets. They hold what is set; nothing is drawn or
-// heard. AudioSource and Animation remember what they were told to play, NavMeshAgent walks straight.
+// heard. AudioSource and Animation remember what they were told to play, NavMeshAgent walks straight,
+// facing its way.
 using System;
 using System.Collections.Generic;
 
@@ -212,12 +213,13 @@ namespace UnityEngine
 			return true;
 		}
 
-		/// <summary>Walks straight toward the destination.</summary>
+		/// <summary>Walks straight toward the destination, turned to face the way it walks.</summary>
 		internal override void Tick ()
 		{
 			if (!hasTarget) return;
 			Vector3 d = target - transform.position;
 			float step = speed * Scene.FrameTime;
+			if (d.x != 0 || d.z != 0) transform.eulerAngles = new Vector3(0, (float)(Math.Atan2(d.x, d.z) * 180 / Math.PI), 0);
 			transform.position = d.magnitude <= step ? target : transform.position + d * (step / d.magnitude);
 		}
 	}

@@ -71,7 +71,8 @@ namespace UnityEngine
 		public GameObject gameObject { get { return this; } }
 		public string tag { get { return tagValue; } set { tagValue = value; } }
 
-		public bool active { get { return activeSelf; } set { activeSelf = value; } }
+		/// <summary>Switching an object on wakes its scripts that have not woken yet, as the engine does.</summary>
+		public bool active { get { return activeSelf; } set { activeSelf = value; if (value && inScene) Scene.Awaken(this); } }
 
 		internal bool activeInHierarchy
 		{
@@ -197,7 +198,7 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Component
 	{
-		internal bool started;
+		internal bool started, awoken;
 
 		public Coroutine StartCoroutine (IEnumerator routine) { return Scene.StartCoroutine(this, routine); }
 		public Coroutine StartCoroutine_Auto (IEnumerator routine) { return Scene.StartCoroutine(this, routine); }
@@ -208,7 +209,7 @@ namespace UnityEngine
 		internal override Component CloneFor (GameObject go)
 		{
 			MonoBehaviour mb = (MonoBehaviour)base.CloneFor(go);
-			mb.started = false;
+			mb.started = mb.awoken = false;
 			return mb;
 		}
 	}

@@ -150,6 +150,7 @@ namespace UnityEngine
 
 		internal static void Awake (MonoBehaviour mb)
 		{
+			mb.awoken = true;
 			Invoke(mb, "Awake", null, false);
 			pendingStart.Add(mb);
 		}
@@ -159,7 +160,7 @@ namespace UnityEngine
 			List<MonoBehaviour> all = new List<MonoBehaviour>();
 			CollectBehaviours(root, all);
 			foreach (MonoBehaviour mb in all)
-				if (!mb.destroyed && mb.gameObject.activeInHierarchy) Awake(mb);
+				if (!mb.destroyed && !mb.awoken && mb.gameObject.activeInHierarchy) Awake(mb);
 		}
 
 		static void CollectBehaviours (GameObject go, List<MonoBehaviour> into)

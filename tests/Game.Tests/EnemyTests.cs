@@ -123,14 +123,14 @@ public class EnemyTests
 	[Fact]
 	public void J47_TheShadowOpensTheDoorOnItsWayAndItsWeaponKillsOnceAndTheHoodDropsIntoCaged ()
 	{
-		Camera cam = Map(new Vector3(0, 0, 20));
+		Camera cam = Map(new Vector3(20, 0, 0));  // the chase runs along x
 		GameObject shadow = Prefab("SHADOW", typeof(NavMeshAgent), typeof(ShadOpenDoor), typeof(NavPathInit), typeof(Renderer), typeof(AudioSource), typeof(ShadowMadAnim));
 		shadow.GetComponent<ShadowMadAnim>().frames = new[] { new Texture2D(), new Texture2D(), new Texture2D() };
 		Child(shadow, "Weapon", Vector3.zero, typeof(Collider)).tag = "Weapon";
-		GameObject hinge = Host.Object("Hinge", new Vector3(0, 0, 8));
+		GameObject hinge = Host.Object("Hinge", new Vector3(8, 0, 0));
 		GameObject door = Child(hinge, "Door", Vector3.zero, typeof(Collider), typeof(Door));
 		door.tag = "Door";
-		door.transform.localScale = new Vector3(2, 2, 0.2f);
+		door.transform.localScale = new Vector3(0.2f, 2, 2);
 		door.GetComponent<Door>().customSounds = new AudioClip[0];
 		ShadowHitingPrisionDoor cell = Host.Add<ShadowHitingPrisionDoor>("Cell door", typeof(AudioSource));
 		ShadowTrigger trigger = Host.Add<ShadowTrigger>("Shadow trigger");

@@ -100,8 +100,8 @@ public class OptionsTests
 		Host.Add<ResolutionSelector>("ResolutionButton", typeof(GUITexture));
 		GameObject text = Control(overlay, keyconf.ResText), next = Control(overlay, keyconf.ResNext);
 		GameObject apply = MenuTests.Label("Apply", overlay);
+		apply.active = false;               // hidden until a resolution is stepped; its script wakes then
 		apply.AddComponent<NGPsubMenuButtons>().opcion = menuButtons.ApplyResol;
-		apply.active = false;
 		next.AddComponent<ApplyResTeextFix>().textReference = apply;
 		EngineHost.Step();
 		Assert.Equal("1280x720", text.guiText.text);
@@ -109,6 +109,7 @@ public class OptionsTests
 		Assert.Equal("1280x768", text.guiText.text);
 		Assert.True(apply.active);
 		EngineHost.Step();
+		Assert.Equal(0.6f, apply.guiText.color.a, 3);
 		MenuTests.Click(apply);
 		Assert.Equal(1280, Screen.width);
 		Assert.Equal(768, Screen.height);
