@@ -82,12 +82,13 @@ public class Agent : MonoBehaviour
         this.particleRef = (GameObject) UnityEngine.Object.Instantiate(Resources.Load("Objects/AgentParticles", typeof(GameObject)), this.ventTarget.transform.position, Quaternion.identity);
         base.StartCoroutine_Auto(this.Callarse());
         i = 0;
-        // 40 steps of 0.025 over 80 physics ticks shrink the scale by 1.0.
+        // 40 equal steps over 80 physics ticks shrink the grown scale to 0.
+        Vector3 shrink = base.transform.localScale * 0.025f;
         while (i < 40)
         {
             yield return new WaitForFixedUpdate();
             yield return new WaitForFixedUpdate();
-            base.transform.localScale -= new Vector3(0.025f, 0.025f, 0.025f);
+            base.transform.localScale -= shrink;
             i++;
         }
         this.particleRef.particleEmitter.emit = false;
@@ -143,9 +144,11 @@ public class Agent : MonoBehaviour
         }
         // Chasing begins only after the growth finishes.
         base.StartCoroutine_Auto(this.CheckDestination());
-        this.particleRef.particleEmitter.emit = false;
+        // Despawn may replace particleRef within the next 2 s, so the spawn particles are kept here.
+        GameObject spawnParticles = this.particleRef;
+        spawnParticles.particleEmitter.emit = false;
         yield return new WaitForSeconds(2f);
-        UnityEngine.Object.Destroy(this.particleRef.gameObject);
+        UnityEngine.Object.Destroy(spawnParticles.gameObject);
         yield break;
     }
 

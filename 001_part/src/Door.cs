@@ -35,8 +35,10 @@ public class Door : MonoBehaviour {
 			}
 		}
 		else if (requiredItem == -2) {
-			if (shadowCasted)
+			if (shadowCasted) {
+				shadowCasted = false;
 				return;
+			}
 				
 			string[] bonkMessages = new string[4];
 			
@@ -65,9 +67,11 @@ public class Door : MonoBehaviour {
 			}
 			else {
 				// When a shadow triggers the opening, locked feedback is suppressed. The flag is
-				// cleared at the end of every Use.
-				if (shadowCasted)
+				// cleared on every way out of Use.
+				if (shadowCasted) {
+					shadowCasted = false;
 					return;
+				}
 			
 				if (item == 0) {
 					Menus.Say(new string[] { TextList.GetText(messageIndexIfLocked) });

@@ -106,7 +106,7 @@ public partial class Endings : MonoBehaviour
 		yield return new WaitForSeconds(10);
 		// No wait follows this caption. It stays up through the 2 s fade below plus the 18.2 s
 		// wait, about 20.2 s in all.
-		Menus.CreditsSay(new string[]{"その生命維持装置だけが、彼が唯一帰ってこれる助けだった。しかし、","彼を苦しみから解放させるためにも装置を取り外すよう勧めていた。"});
+		Menus.CreditsSay(new string[]{"その生命維持装置だけが、彼が唯一帰ってこれる助けだった。しかし、","医者は彼の脳反応がなくなった場合は望みがないとして、","彼を苦しみから解放させるためにも装置を取り外すよう勧めていた。"});
 		
 		// The x and y of a GUITexture's position are viewport fractions, so 0.5, 0.5 centres it,
 		// and z 7 sets its order among other GUI textures. Resources.Load returns null when the
@@ -292,6 +292,7 @@ public partial class Endings : MonoBehaviour
 		Menus.CreditsSay(new string[]{TRANSLATOR.endingTexts[5],TRANSLATOR.endingTexts[6],TRANSLATOR.endingTexts[7]});
 		yield return new WaitForSeconds(11);
 		
+		ChangeFrame("Scene2");
 		Menus.CreditsSay(new string[]{TRANSLATOR.endingTexts[8],TRANSLATOR.endingTexts[9]});
 		yield return new WaitForSeconds(10);
 		

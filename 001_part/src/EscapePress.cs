@@ -10,18 +10,21 @@ public class EscapePress : MonoBehaviour{
 	static public GameObject thisObj;
 	/// <summary>
 	/// Statics let any script call ShowExit; the created host object carries this component so
-	/// Animate can run as a coroutine through SendMessage.
+	/// Animate can run as a coroutine through SendMessage, and goes when Animate ends.
 	/// </summary>
 	static public void ShowExit () {
 
-		thisObj = (GameObject)Instantiate(new GameObject(), new Vector3(0,0,0),Quaternion.identity);
+		if (block) return;
+
+		thisObj = new GameObject();
 		thisObj.AddComponent(typeof(EscapePress));
 
-		if (block) return;
 		isWaitting = true;
 
-		objs[0] = (GameObject)Instantiate(new GameObject(), new Vector3(1,0,10),Quaternion.identity);
-		objs[1] = (GameObject)Instantiate(new GameObject(), new Vector3(1,0,9),Quaternion.identity);		
+		objs[0] = new GameObject();
+		objs[0].transform.position = new Vector3(1,0,10);
+		objs[1] = new GameObject();
+		objs[1].transform.position = new Vector3(1,0,9);
 
 		objs[0].AddComponent(typeof(GUIText));
 		objs[1].AddComponent(typeof(GUIText));
@@ -69,6 +72,7 @@ public class EscapePress : MonoBehaviour{
 		Destroy (objs[0].gameObject);
 		Destroy (objs[1].gameObject);
 		isWaitting = false;
+		Destroy (gameObject);
 	}
 
 	/// <summary>

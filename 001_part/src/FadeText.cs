@@ -21,13 +21,13 @@ public class FadeText : MonoBehaviour {
 		for (int i=0; i<20;i++){
 			yield return new WaitForSeconds(times[0]/20);
 			Color c=guiText.color;
-			c.a+=0.1f;
+			c.a+=0.05f;
 			guiText.color=c;
 		}
 		yield return new WaitForSeconds(times[1]);
 		for (int i=0; i<20;i++){
 			yield return new WaitForSeconds(times[2]/20);
-			float f=guiText.color.a-0.1f;
+			float f=guiText.color.a-0.05f;
 			Color c=guiText.color;
 			c.a=f;
 			guiText.color=c;

@@ -28,7 +28,7 @@ public class Flag : MonoBehaviour
 		for (;;)
 		{
 			int x = 0;
-			while (x < 6)
+			while (x < textures.Length)
 			{
 				renderer.material.mainTexture = textures[x];
 				yield return new WaitForSeconds(0.2f);

@@ -103,6 +103,8 @@ public class Interact : MonoBehaviour
 					}
 					Unlock ();
 				}
+				else if (descriptionOnUseMissingItem.Length > 0)
+					Menus.Say (TextList.GetText (descriptionIndexOnUseMissingItem));
 			}
 		}
 		else //Ya fue usado lo del idToUnlock

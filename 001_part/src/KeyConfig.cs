@@ -169,8 +169,8 @@ public class KeyConfig : MonoBehaviour{
 		}
 		else
 		{
-			// Any control that is not a key slot and not a resolution or speed arrow falls through
-			// to the Invert Y toggle.
+			// Of the other controls, the resolution and speed arrows step their value and the
+			// Invert Y box toggles; the value labels do nothing.
 			if (inputType == keyconf.ResPrev)
 			{
 				guiTexture.texture = (Texture2D) Resources.Load("GUI/ArrowLDw", typeof(Texture2D));
@@ -203,7 +203,7 @@ public class KeyConfig : MonoBehaviour{
 							StartCoroutine(UpdateGuiTexture("GUI/ArrowR", 0.2f));
 							SetUpCamSpeed("Next");
 						}
-						else
+						else if (inputType == keyconf.InvertY)
 						{
 							// Invert Y is stored as the strings "true" and "false". Any value
 							// other than "false" counts as checked, both here and in Start.

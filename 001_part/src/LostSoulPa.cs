@@ -21,15 +21,18 @@ public void Start()
     }
     int randomNumber ;
     int z ;
-    while(i < maxspirits )
+    // Picks distinct indices of registered spirits, at most as many as there are.
+    while(i < maxspirits && i < activeSpirits)
     {
-	randomNumber = Msc.MRandom(0,activeSpirits);
+	randomNumber = Msc.MRandom(0,activeSpirits-1);
 	for(z = 0; z < maxspirits; z++)
 	{
-		if(spawnNumbers[z] == randomNumber)
+		if(z < i && spawnNumbers[z] == randomNumber)
 		{
 	    break;
 		}
+		if(z < i)
+		    continue;
 		spawnNumbers[i] = randomNumber;
 		i++ ;
 		break ;

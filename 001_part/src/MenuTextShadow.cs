@@ -129,9 +129,11 @@ public class MenuTextShadow : MonoBehaviour
             this.StartCoroutine_Auto(Msc.Fade(3, false));
             Screen.showCursor = false;
             MenuTextShadow.CreateMenuAudio("menuSelect");
-            // Waits out the 3-second fade before resetting the checkpoint to 0.
+            // Waits out the 3-second fade before resetting the checkpoint to 0 and starting a
+            // normal game.
             yield return new WaitForSeconds(3f);
             PlayerPrefs.SetInt("CheckpointNumber", 0);
+            Application.LoadLevel("NGNormalIntro");
         }
         else if (selected == menuButtons.NGPMenu)
         {
@@ -250,7 +252,7 @@ public class MenuTextShadow : MonoBehaviour
     }
     public static void CreateMenuAudio(string sound)
     {
-        UnityEngine.GameObject obj = (GameObject)UnityEngine.Object.Instantiate(new GameObject(), UnityEngine.Vector3.zero, Quaternion.identity);
+        UnityEngine.GameObject obj = new GameObject();
         obj.AddComponent(typeof(AudioSource));
         obj.audio.volume = 0.6f;
         obj.AddComponent(typeof(DestroyAfter));

@@ -160,8 +160,8 @@ public class NGPsubMenuButtons : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// Only the Cancel button listens for Escape.
-		if (opcion == menuButtons.Cancel && Input.GetKeyDown(KeyCode.Escape))
+		// Only the Cancel button listens for Escape, and not while a chosen option runs.
+		if (opcion == menuButtons.Cancel && !ownLock && Input.GetKeyDown(KeyCode.Escape))
 		{
 			TempFunctionCancel();
 		}

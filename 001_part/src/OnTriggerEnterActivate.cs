@@ -19,7 +19,6 @@ public void OnTriggerEnter (Collider other) {
 				target1.collider.enabled = true;
 				target2.collider.enabled = true;
 				
-	}
 	
 	if (shutMusic == true) {
 					MapMusic.Atenuar();
@@ -27,6 +26,7 @@ public void OnTriggerEnter (Collider other) {
 	
 	if (destroyAfter == true) {
 		Destroy (this.gameObject);
+	}
 	}
 
 }

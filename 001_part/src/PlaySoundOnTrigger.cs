@@ -11,14 +11,14 @@ public class PlaySoundOnTrigger : MonoBehaviour
 	private bool lockeado;
 	
 	/// <summary>
-	/// lockeado is set on entry by any collider, whether or not it is the player.
+	/// lockeado is set once the player has entered, so the sound plays for the player only once.
 	/// </summary>
 	public virtual void OnTriggerEnter (Collider other) 
 	{
 		if(lockeado) return;
 		if(other.tag == "Player")
 			audio.PlayOneShot(sound);
-		if(destroyAfter)
+		if(destroyAfter && other.tag == "Player")
 			lockeado = true;
 	}
 }

@@ -20,8 +20,9 @@ public class Radio : MonoBehaviour
 	
 	void TurnOff()
 	{
-		// Stop also cuts notes started with PlayOneShot.
+		// Stop also cuts notes started with PlayOneShot, and the running tune is stopped with it.
 		audio.Stop();
+		StopAllCoroutines();
 		on = false;
 	}
 

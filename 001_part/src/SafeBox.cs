@@ -78,6 +78,9 @@ public class SafeBox : MonoBehaviour {
 		Vector3 position=new Vector3();
 		
 		switch(pos) {
+		case 0:
+			position=new Vector3(0f, 0.004f,-0.004f);
+			break;
 		case 1:
 			position=new Vector3(0f, 0.004f,0.173f);
 			break;

@@ -45,8 +45,10 @@ public class SaveGame : MonoBehaviour
 		PlayerPrefs.Save();
 		
 		// The labels differ only in z, which sets the draw order of the two GUIText elements.
-		objs[0] = (GameObject)Instantiate(new GameObject(),new Vector3(1,0,10),Quaternion.identity);
-		objs[1] = (GameObject)Instantiate(new GameObject(),new Vector3(1,0,9),Quaternion.identity);
+		objs[0] = new GameObject();
+		objs[0].transform.position = new Vector3(1,0,10);
+		objs[1] = new GameObject();
+		objs[1].transform.position = new Vector3(1,0,9);
 		
 		objs[0].AddComponent(typeof(GUIText));
 		objs[1].AddComponent(typeof(GUIText));

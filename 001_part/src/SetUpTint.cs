@@ -34,7 +34,8 @@ public class SetUpTint : MonoBehaviour
 		obj1.transform.parent = Camera.main.transform;
 		obj1.transform.localPosition = new Vector3((float)0, (float)0, 0.15f);
 		obj1.transform.localEulerAngles = Vector3.zero;
-		obj1.renderer.material.mainTexture = (Texture2D)Resources.Load("ColorTintCamera/tint1", typeof(Texture2D));
+		// The saved tint names its texture; with none saved the first tint is used.
+		obj1.renderer.material.mainTexture = (Texture2D)Resources.Load("ColorTintCamera/" + (t2 == "none" ? "tint1" : t2), typeof(Texture2D));
 	}
 
 	public virtual void Main()

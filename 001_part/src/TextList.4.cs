@@ -294,7 +294,7 @@ public partial class TextList : MonoBehaviour
 				"Nasıl Oynanır",
 				"Hareket etmek için [" + GlobalVariables.inputW + ", " + GlobalVariables.inputA + ", " + GlobalVariables.inputS + ", " + GlobalVariables.inputD + "] tuşlarını kullan. " +
 				"Etrafa bakmak için fareni kullan." + "$&" + "$&" + "Aksiyon ikonu gözüktüğünde, eşyalar ve nesnelerle etkileşime geçmek için [" + GlobalVariables.inputE + "] tuşunu ya da [RMB] kullanabilirsin." + "$&" +
-				"Envanter dolaşımı için [" + GlobalVariables.inputZ + "] veya [" + GlobalVariables.inputX + "], ve [MWheel] kullanıldığı zaman envanter gösterilir," +
+				"Envanter dolaşımı için [" + GlobalVariables.inputZ + "] veya [" + GlobalVariables.inputX + "], ve [MWheel] kullanıldığı zaman envanter gösterilir, " +
 				"fakat bu, ancak envanterde bir eşya varsa olur." + "$&" + " Envanterindeki bir eşyayı, o eşyanın üzerine gelip aksiyon tuşlarından birine basarak, Fare Tuşları dahil, seçebilirsin." + "$&" +
 				"Eğer bir eşyayı seçtiysen, onu bir yerde kullanmak için, aksiyon ikonu gözüktüğünde [" + GlobalVariables.inputQ + "] tuşuna ya da [LMB] basman gerekiyor." + "$&" +
 				"Elindekileri, envanter açıkken [" + GlobalVariables.inputC + "] ile birleştirebilirsin. Seçilen nesne, yeni bir nesne oluşturmak için bir hedef olarak başka bir nesneye ihtiyaç duyduğunda " +

@@ -111,7 +111,7 @@ public partial class TextList : MonoBehaviour
 					"- Narysować mapę okolicy i wypisać koordynaty strategicznych punktów.$&" +
 					"- Nagrać film o tym miejscu jako dowód zapasowy.$&$&" +
 					"Inne zadania:$&$&" +
-					"-Warren potrzebuje do śledztwa starych notatek. Muszę iść do jego apartamentu w mieście, znaleźć je i zwrócić." +
+					"-Warren potrzebuje do śledztwa starych notatek. Muszę iść do jego apartamentu w mieście, znaleźć je i zwrócić. " +
 					"Numer apartamentu to 2-5 a kod to 4 8 5.$&" +
 					"-Operacja ratunkowa #2: Musimy znaleźć nową drogę, by rozproszyć strażników podczas gdy jeden z nas uwolni większą " +
 					"liczbę więźniów."
@@ -124,7 +124,7 @@ public partial class TextList : MonoBehaviour
 					"Maszyna międzywymiarowa",
 					"Podróż międzywymiarowa jest możliwa dzięki mojej nowej maszynie. Jej budowa zajęła mi siedem " +
 					"lat. Zbudowana jest z materiałów znalezionych w mroku. Poprzez wprowadzenie odpowiednich koordynatów da się dostać " +
-					"do dowolnego wymiaru. Jednakże ma ona swoje ograniczenia. Maszyna może teleportować jedynie do wewnętrznych podwymiarów tworząc przy tym możliwość" +
+					"do dowolnego wymiaru. Jednakże ma ona swoje ograniczenia. Maszyna może teleportować jedynie do wewnętrznych podwymiarów tworząc przy tym możliwość " +
 					"powrotu do mojego laboratorimu przy użyciu urządzenia relokacyjnego. Posiadanie go jest niezbędne podczas podróży. W przeciwnym wypadku " +
 					"nie możnaby było wrócić. W przyszłości rozwinę tę technologię by miała jeszcze więcej możliwości.$&$&" +
 					"Nie rozgryzłem jeszcze mechanizmu rozpoznawania koordynatów wymiarów w pustce. Dotychczas znalazłem jedynie dwa " +
@@ -164,7 +164,7 @@ public partial class TextList : MonoBehaviour
 					"Życie w mroku jest inne. Ludzie nie starzeją się. Po prostu się rozpadają, niezależnie " +
 					"od czasu, który tu nie istnieje. Ten świat pochłania wszystkich, którzy są tu zbyt długo. Ciemność " +
 					"utrzymuje cię przy życiu. Po pewnym czasie twa energia słabnie, aż w końcu tracisz rozum i " +
-					"stajesz się duchem, który jest drobną formą mroku. Gdy się w niego przemienisz, nie ma" +
+					"stajesz się duchem, który jest drobną formą mroku. Gdy się w niego przemienisz, nie ma " +
 					"ratunku - przepadniesz na zawsze.$&$&" +
 					"Dr. Warren."
 				};
@@ -173,7 +173,7 @@ public partial class TextList : MonoBehaviour
 				{
 					"Urządzenie inkarnacyjne",
 					"To nietypowy eksperyment. Lepsza wersja urządzenia inkarnacyjnego. Mam je w laboratorium. " +
-					"Działa na tej samej zasadzie i zabierze cię w stronę rzeczywistości, ale z powodu nanotechnicznej natury ma ono" +
+					"Działa na tej samej zasadzie i zabierze cię w stronę rzeczywistości, ale z powodu nanotechnicznej natury ma ono " +
 					"swoje ograniczenia energetyczne. Odrodzi cię jako małe zwierzę lub owada.$&$&" +
 					"Jak to działa? Nie będę wnikać w szczegóły, bo to dość skomplikowane. Jedyne, co musisz wiedzieć, to że " +
 					"kliknięcie wielkiego czerwonego guzika załatwi sprawę.$&$&" +
@@ -183,7 +183,7 @@ public partial class TextList : MonoBehaviour
 				return new string[]
 				{
 					"Spotkaj doktora",
-					"Witaj, wędrowcze! Jeśli szukasz sposobu, by powrócić do rzeczywistości (i wiesz, że ten wymiar jest" +
+					"Witaj, wędrowcze! Jeśli szukasz sposobu, by powrócić do rzeczywistości (i wiesz, że ten wymiar jest " +
 					"od niej daleki) i nie udało ci się popełnić samobójstwa, spotkaj się ze mną. Jestem w mieście nieopodal jeziora. " +
 					"Jeśli nie będzie żadnych łodzi, przejdź przez góry na końcu parku. Znajdziesz mnie w domu z widoczną na nim flagą.$&$&" +
 					"Dr. Warren."
@@ -211,7 +211,7 @@ public partial class TextList : MonoBehaviour
 					"Nie wiem, czy ten lasek to bezpieczna opcja, ale to idealne miejsce do ukrycia się " +
 					"przed cieniami. Na początku byłem przerażony obecnością strażników, gapiących się na mnie " +
 					"przez drzewa. Musiałem zaryzykować i zostać w tym miejscu, ponieważ powrót oznaczałby " +
-					"ponowne spotkanie z 'tym czymś' i tylko Bóg wie, co by się potem stało. Na szczęście strażnicy" +
+					"ponowne spotkanie z 'tym czymś' i tylko Bóg wie, co by się potem stało. Na szczęście strażnicy " +
 					"okazali się przyjaźni. Byli tacy jak ja, lecz żyli w inny sposób. Z jakiegoś powodu mroczna siła nie chciała " +
 					"przekraczać głównej bramy."
 				};
@@ -323,7 +323,7 @@ public partial class TextList : MonoBehaviour
 					"Jak grać",
 					"Używaj [" + GlobalVariables.inputW + ", " + GlobalVariables.inputA + ", " + GlobalVariables.inputS + ", " + GlobalVariables.inputD + "] do poruszania się. " +
 					"Aby się rozglądać, kręć myszką.$&$&Możesz używać obiektów i przedmiotów klikając [" + GlobalVariables.inputE + "] albo [PPM] gdy ukaże się ikona akcji.$&" +
-					"Ekwipunek ukaże się po kliknięciu [" + GlobalVariables.inputZ + "] lub [" + GlobalVariables.inputX + "]; albo środkowego przycisku myszy," +
+					"Ekwipunek ukaże się po kliknięciu [" + GlobalVariables.inputZ + "] lub [" + GlobalVariables.inputX + "]; albo środkowego przycisku myszy, " +
 					"ale tylko wtedy, gdy posiadasz jakiś przedmiot.$& Możesz wybrać przedmiot z ekwipunku poprzez uniesienie go i użycie klawisza akcji.$&" +
 					"Gdy dzierżysz przedmiot, możesz go użyć na obiekcie klikając [" + GlobalVariables.inputQ + "] albo [LMB] gdy pojawi się ikona akcji.$&" +
 					"Możesz łączyć ze sobą przedmioty poprzez [" + GlobalVariables.inputC + "] gdy masz otwarty ekwipunek. Wybrany przedmiot połączy się z innym w nowy. Powstały " +

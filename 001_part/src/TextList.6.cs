@@ -31,7 +31,7 @@ public partial class TextList : MonoBehaviour
                 // variables. [RMB], [LMB], [MWheel] and [N] are typed into the text and stay the
                 // same whatever the bindings are.
                 return new string[] { "How To Play", "Use [" + GlobalVariables.inputW + ", " + GlobalVariables.inputA + ", " + GlobalVariables.inputS + ", " + GlobalVariables.inputD + "] to move. Use your mouse to look around.$&$&You can interact with objects and items by pressing [" + GlobalVariables.inputE + "] or the [RMB] when the action icon shows.$&" +
-"The inventory will show up when pressing the inventory navigation [" + GlobalVariables.inputZ + "] or [" + GlobalVariables.inputX + "], and with the [MWheel] as well," +
+"The inventory will show up when pressing the inventory navigation [" + GlobalVariables.inputZ + "] or [" + GlobalVariables.inputX + "], and with the [MWheel] as well, " +
 "but only if you have an item in your inventory.$& You can select an item in your inventory by hovering it and pressing any action key, including Mouse Buttons.$&" +
 "If you have an item equipped, you can use it with an object by pressing [" + GlobalVariables.inputQ + "] or the [LMB] when the action icon shows.$&" +
 "You can combine items by pressing [" + GlobalVariables.inputC + "] while the inventory is open. The selected item will request a target to create the new item. You can choose " +

@@ -20,7 +20,7 @@ public partial class TextList : MonoBehaviour{
 			return new string[] {"Cómo jugar", 
 				"Presiona [" + GlobalVariables.inputW + ", " + GlobalVariables.inputA + ", " + GlobalVariables.inputS + ", " + GlobalVariables.inputD + "] para moverte. " +
 				"Usa el ratón para mirar alrededor .$&$&Puedes interactuar con tu entorno presionando ["+GlobalVariables.inputE+"] o el [BDR] cuando aparezca el icono de acción.$&" +
-				"Podrás utilizar tu inventario al presionar las teclas de navegación [" + GlobalVariables.inputZ + "] o [" + GlobalVariables.inputX + "], y con  [Rueda R.] también,"+
+				"Podrás utilizar tu inventario al presionar las teclas de navegación [" + GlobalVariables.inputZ + "] o [" + GlobalVariables.inputX + "], y con  [Rueda R.] también, "+
 				"pero solo si posees algún objeto en tu inventario.$& Puedes equiparte cualquier objeto del inventario si lo seleccionas y presionas alguna tecla de acción, incluyendo los botones del ratón.$&"+
 				"Si tienes un objeto equipado, puedes utilizarlo con algo en el entorno presionando [" + GlobalVariables.inputQ + "] o el [BIR] cuando aparezca el icono de acción.$&" +
 				"Puedes combinar objetos presionando ["+GlobalVariables.inputC+"] mientras en inventario está abierto. El objeto seleccionado va a requerir un segundo objeto para combinarlo. Puedes elegir "+

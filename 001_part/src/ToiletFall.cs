@@ -9,10 +9,12 @@ public class ToiletFall : MonoBehaviour {
 	private bool toggle;
 	
 	/// <summary>
-	/// Any collider sets it off: reference moves amt per physics step, cuantasVeces times, and then
-	/// this object is destroyed.
+	/// The first collider sets it off: reference moves amt per physics step, cuantasVeces times, and
+	/// then this object is destroyed.
 	/// </summary>
 	public virtual IEnumerator OnTriggerEnter(Collider other) {
+		if (toggle) yield break;
+		toggle = true;
 		Camera.main.audio.PlayOneShot((AudioClip)Resources.Load("sounds/PianoHit",typeof(AudioClip)));
 		for(int i = 0; i < cuantasVeces; i++) {
 			yield return new WaitForFixedUpdate();

@@ -128,8 +128,10 @@ public class tv : MonoBehaviour
 				clickedTimes = 0;
 				cancelDelay = -1;
 				if(isOn)
-					textObj.text = tempChannel[0].ToString() + tempChannel[1].ToString() + tempChannel[2].ToString();
+					textObj.text = actualChannel[0].ToString() + actualChannel[1].ToString() + actualChannel[2].ToString();
 			}
+			else
+				yield return null;
 		}
 	}
 	

@@ -105,13 +105,14 @@ public class EndingsTests
 	[InlineData(1, "tk", false, "Oynadığınız için teşekkürler! @ GUI/Ending/Scene8")]
 	[InlineData(3, "tk", false, " ...çünkü o artık aramızda değil... @ GUI/Ending/b2")]
 	[InlineData(3, "jp", false, " ...because he is no longer among us... @ GUI/Ending/b2")]
-	[InlineData(1, "en", true, "text 45 @ GUI/Ending/Scene8")]
-	public void EndingsSpeakTheLanguageTurkishThroughItsGeneratorsTranslatorModeItsTexts (int ending, string lang, bool translator, string shown)
+	[InlineData(1, "en", true, "text 8\ntext 9 @ GUI/Ending/Scene2", "text 45 @ GUI/Ending/Scene8")]
+	public void EndingsSpeakTheLanguageTurkishThroughItsGeneratorsTranslatorModeItsTexts (int ending, string lang, bool translator, params string[] shown)
 	{
 		Setup(lang);
 		TRANSLATOR.translatorMode = translator;
 		for (int i = 0; i < TRANSLATOR.endingTexts.Length; i++) TRANSLATOR.endingTexts[i] = "text " + i;
-		Assert.Contains(shown, Play(ending));
+		HashSet<string> seen = Play(ending);
+		foreach (string s in shown) Assert.Contains(s, seen);
 		Assert.Single(EngineHost.LevelsAsked);
 	}
 

@@ -1,5 +1,6 @@
 // Issue 7: J45-J48 and J53, the enemies and small scares, played through the game's own scripts;
-// then the rules they rest on (Weaken's hurt and healing, the light flag, one death only).
+// then the rules they rest on (lost souls kept, a shadow at a closed door, Weaken's hurt and healing, the
+// light flag, one death only).
 using System;
 using System.Linq;
 using System.Reflection;
@@ -178,7 +179,7 @@ public class EnemyTests
 		EngineHost.Run(4.1f);
 		Assert.All(voices, v => Assert.True(v.audio.isPlaying));
 		LostSoul[] kept = souls.Where(s => s != null).ToArray();
-		Assert.InRange(kept.Length, 1, 2);
+		Assert.Equal(2, kept.Length);
 		Assert.All(souls.Where(s => s == null), s => Assert.True(s.transform.parent.gameObject == null));
 		GameObject rig = cam.transform.parent.gameObject;
 		kept[0].SendMessage("OnTriggerEnter", rig.collider);
@@ -211,7 +212,7 @@ public class EnemyTests
 		Camera cam = Map(new Vector3(0, 0, -10));
 		Texture2D[] pics = Enumerable.Range(0, 6).Select(i => new Texture2D()).ToArray();
 		Flag flag = Host.Add<Flag>("Flag", typeof(Renderer));
-		flag.textures = pics;
+		for (int i = 0; i < flag.textures.Length; i++) flag.textures[i] = pics[i];
 		GameObject monitor = Host.Object("Monitor", Vector3.zero, typeof(Renderer), typeof(LifeIndicatorDoctor));
 		Screams screams = Host.Add<Screams>("Prisoner", typeof(AudioSource));
 		screams.male = true;
@@ -239,6 +240,7 @@ public class EnemyTests
 		door.SendMessage("Wake");
 		EngineHost.Run(0.7f);
 		Assert.Equal(0, toilet.transform.position.y, 3);
+		Assert.Same(pics[1], flag.renderer.material.mainTexture);
 		Assert.True(fall == null);
 		Assert.Equal(90, hinge.transform.localEulerAngles.y, 3);
 		Assert.False(door.collider.enabled);
@@ -250,6 +252,42 @@ public class EnemyTests
 	}
 
 	// Rules.
+
+	[Theory]
+	[InlineData(1, 1)]
+	[InlineData(9, 8)]
+	public void LostSoulsKeepAsManyDistinctSpiritsAsAllowed (int spirits, int max)
+	{
+		Map(Vector3.zero);
+		LostSoul[] souls = Enumerable.Range(0, spirits).Select(i => Child(Host.Object("Soul " + i, Vector3.zero), "Spirit", Vector3.zero, typeof(LostSoul)).GetComponent<LostSoul>()).ToArray();
+		Host.Add<LostSoulPa>("Souls").maxspirits = max;
+		EngineHost.Step();
+		Assert.Equal(max, souls.Count(s => s != null));
+	}
+
+	[Theory]
+	[InlineData(5)]
+	[InlineData(-2)]
+	public void AShadowAtAClosedDoorLeavesTheLockedReplyToThePlayer (int requiredItem)
+	{
+		Map(new Vector3(0, 0, -10));
+		GlobalVariables.lang = "en";
+		TextList.SetText();
+		EngineHost.Prefab("GUI/PlayerDialog").AddComponent(typeof(GUIText)).gameObject.AddComponent(typeof(Dialog));
+		AudioClip locked = EngineHost.Clip("sounds/doorTry", 1);
+		Door door = Child(Host.Object("Hinge", new Vector3(0, 0, 1)), "Door", Vector3.zero, typeof(Collider), typeof(AudioSource), typeof(Door)).GetComponent<Door>();
+		door.tag = "Door";
+		door.requiredItem = requiredItem;
+		door.customSounds = new AudioClip[0];
+		GameObject shadow = Host.Object("Shadow", Vector3.zero, typeof(ShadOpenDoor));
+		EngineHost.Step();
+		Assert.Empty(door.audio.oneShots);
+		UnityEngine.Object.Destroy(shadow);
+		EngineHost.Step();
+		door.SendMessage("Use", 0);
+		Assert.Equal(new[] { locked }, door.audio.oneShots);
+		Assert.NotNull(Menus.Holder[0]);
+	}
 
 	[Theory]
 	[InlineData(10, 0, 90)]

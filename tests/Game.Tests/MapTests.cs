@@ -295,7 +295,21 @@ public class MapTests
 		Assert.DoesNotContain(EngineHost.Log, l => l.StartsWith("Error:"));
 	}
 
-	// The rules below: the 8 slots, CheckAvailable, the one-pass sort and the recipes.
+	// The rules below: fitting a picture to the screen, the 8 slots, CheckAvailable, the one-pass
+	// sort and the recipes.
+
+	[Theory]
+	[InlineData(relation.FitHorizontal, 400, 300, -512, -384, 1024, 768)]
+	[InlineData(relation.FitVertical, 200, 300, -256, -384, 512, 768)]
+	public void AFittedPictureKeepsItsAspect (relation aspect, float width, float height, float x, float y, float fitWidth, float fitHeight)
+	{
+		Host.Reset();
+		GameObject prefab = EngineHost.Prefab("Picture");
+		((GUITexture)prefab.AddComponent(typeof(GUITexture))).pixelInset = new Rect(0, 0, width, height);
+		prefab.AddComponent<FitGUIOnScreen>().aspect = aspect;
+		GameObject picture = (GameObject)Object.Instantiate(prefab, Vector3.zero, Quaternion.identity);
+		Assert.Equal(new Rect(x, y, fitWidth, fitHeight), picture.guiTexture.pixelInset);
+	}
 
 	[Theory]
 	[InlineData(new[] { 0, 0, 0, 0, 0, 0, 0, 0 }, 9, new[] { 9, 0, 0, 0, 0, 0, 0, 0 })]

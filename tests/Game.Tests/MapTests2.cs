@@ -577,6 +577,9 @@ public class MapTests2
 		PlaySoundOnTrigger sound = Host.Add<PlaySoundOnTrigger>("Creak", typeof(AudioSource), typeof(Collider));
 		sound.sound = creak;
 		sound.destroyAfter = true;
+		Enter(zone.gameObject, Host.Object("Agent", Vector3.zero, typeof(Collider)));
+		EngineHost.Step();
+		Assert.True(zone != null && !door1.collider.enabled);
 		Enter(zone.gameObject, player);
 		Enter(sound.gameObject, player);
 		Enter(sound.gameObject, player);
@@ -636,9 +639,11 @@ public class MapTests2
 		Assert.Equal(0, label.guiText.color.a);
 		Assert.Single(EngineHost.Find("VignetteBlack(Clone)"));
 		EngineHost.Step(10);
-		Assert.Equal(1, label.guiText.color.a, 3);
-		EngineHost.Step(45);
 		Assert.Equal(0.5, label.guiText.color.a, 3);
+		EngineHost.Step(10);
+		Assert.Equal(1, label.guiText.color.a, 3);
+		EngineHost.Step(35);
+		Assert.Equal(0.25, label.guiText.color.a, 3);
 		Assert.Empty(EngineHost.Find("VignetteBlack(Clone)"));
 		EngineHost.Step(4);
 		Assert.True(label != null);

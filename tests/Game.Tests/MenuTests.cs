@@ -64,6 +64,9 @@ public class MenuTests
 		GUITexture background = Host.Add<MenuBackground>("Background", typeof(GUITexture)).guiTexture;
 		AudioSource music = Host.Add<MenuMusic>("MenuMusic", typeof(AudioSource)).audio;
 		Host.Add<SetUpTint>("Tint").isMenu = true;
+		EngineHost.Register("ColorTintCamera/tint1", new Texture2D());
+		EngineHost.Register("ColorTintCamera/tint2", new Texture2D());
+		PlayerPrefs.SetString("CurrentTint", "tint2");
 		EngineHost.Step(2);
 		Assert.True(Menus.unlockables[3] && Menus.unlockables[flag]);
 		Assert.Equal(2, Menus.unlockables.Count(u => u));
@@ -72,6 +75,7 @@ public class MenuTests
 		Assert.Equal(ngp ? "GUI/ScreenMainNGP" : "GUI/ScreenMain", background.texture.name);
 		Assert.Equal(ngp ? 0.75f : 1f, music.pitch);
 		Assert.Equal(ngp ? 1 : 0, cam.transform.childCount);
+		if (ngp) Assert.Equal("tint2", cam.transform.GetChild(0).renderer.material.mainTexture.name);
 		Assert.False(Errors());
 	}
 
@@ -120,6 +124,21 @@ public class MenuTests
 		Assert.Equal(new[] { 1, 7 }, Menus.notes.Take(2));
 		Assert.Equal(1, GlobalVariables.gameMode);
 		Assert.Equal(1, GlobalVariables.freedKnifeGuy);
+	}
+
+	[Fact]
+	public void PlayFadesThenStartsANormalGameAtCheckpointZero ()
+	{
+		Scene();
+		GameObject play = Button(menuButtons.Play);
+		PlayerPrefs.SetInt("CheckpointNumber", 4);
+		EngineHost.Step();
+		Click(play);
+		EngineHost.Run(2.9f);
+		Assert.Empty(EngineHost.LevelsAsked);
+		EngineHost.Run(0.2f);
+		Assert.Equal(new[] { "NGNormalIntro" }, EngineHost.LevelsAsked);
+		Assert.Equal(0, PlayerPrefs.GetInt("CheckpointNumber"));
 	}
 
 	[Theory]
@@ -183,6 +202,8 @@ public class MenuTests
 		Click(modes);
 		EngineHost.Step();
 		Click(Entry(menuButtons.Play));
+		EngineHost.Step();
+		EngineHost.Press(KeyCode.Escape);
 		EngineHost.Run(3.1f);
 		Assert.Equal(new[] { "NGNormalIntro" }, EngineHost.LevelsAsked);
 		Assert.Equal(0, PlayerPrefs.GetInt("CheckpointNumber"));

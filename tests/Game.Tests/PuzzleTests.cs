@@ -301,6 +301,7 @@ public class PuzzleTests
 		Assert.True(first.renderer.enabled);
 		Assert.Same(wake.newLightMat, wake.lightref.renderer.material);
 		SafeBox box = grid.GetComponent<SafeBox>();
+		first.transform.localPosition = box.Tile2Position(0);
 		Transform[] cells = new Transform[9];
 		for (int i = 0; i < grid.transform.childCount; i++)
 		{
