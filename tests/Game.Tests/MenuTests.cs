@@ -64,7 +64,6 @@ public class MenuTests
 		GUITexture background = Host.Add<MenuBackground>("Background", typeof(GUITexture)).guiTexture;
 		AudioSource music = Host.Add<MenuMusic>("MenuMusic", typeof(AudioSource)).audio;
 		Host.Add<SetUpTint>("Tint").isMenu = true;
-		EngineHost.Register("ColorTintCamera/tint1", new Texture2D());
 		EngineHost.Register("ColorTintCamera/tint2", new Texture2D());
 		PlayerPrefs.SetString("CurrentTint", "tint2");
 		EngineHost.Step(2);
