@@ -152,22 +152,22 @@ public partial class Endings : MonoBehaviour
 	}
 
 	[System.Serializable]
-	internal sealed partial class em : GenericGenerator<WaitForSeconds>
+	internal sealed partial class GoodEndingNGP_TKGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Endings acp;
-		public em(Endings self_)
+		public GoodEndingNGP_TKGenerator(Endings self_)
 		{
 			acp = self_;
 		}
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new en(acp);
+			return new GoodEndingNGP_TKEnumerator(acp);
 		}
 		[System.Serializable]
-		internal sealed partial class en : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class GoodEndingNGP_TKEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal Endings acq;
-			public en(Endings self_)
+			public GoodEndingNGP_TKEnumerator(Endings self_)
 			{
 				acq = self_;
 			}

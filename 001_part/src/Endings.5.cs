@@ -7,9 +7,9 @@ using UnityEngine;
 
 public partial class Endings : MonoBehaviour
 {
-	internal sealed partial class em : GenericGenerator<WaitForSeconds>
+	internal sealed partial class GoodEndingNGP_TKGenerator : GenericGenerator<WaitForSeconds>
 	{
-		internal sealed partial class en : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class GoodEndingNGP_TKEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			/// <summary>
 			/// Each case runs one step of the sequence and returns Yield(next state, wait), so the
@@ -515,26 +515,26 @@ public partial class Endings : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class eu : GenericGenerator<WaitForSeconds>
+	internal sealed partial class GoodEndingNGP_PLGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Endings adm;
 
-		public eu(Endings self_)
+		public GoodEndingNGP_PLGenerator(Endings self_)
 		{
 			adm = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new ev(adm);
+			return new GoodEndingNGP_PLEnumerator(adm);
 		}
 
 		[Serializable]
-		internal sealed partial class ev : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class GoodEndingNGP_PLEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal Endings adn;
 
-			public ev(Endings self_)
+			public GoodEndingNGP_PLEnumerator(Endings self_)
 			{
 				adn = self_;
 			}

@@ -3,9 +3,9 @@ using System.Collections;
 
 public partial class Endings : MonoBehaviour {
 	
-	internal sealed partial class eu : Boo.Lang.GenericGenerator<WaitForSeconds> {
+	internal sealed partial class GoodEndingNGP_PLGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
 		
-		internal sealed partial class ev : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
+		internal sealed partial class GoodEndingNGP_PLEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
 			
 			public override bool MoveNext() {
 				
@@ -203,11 +203,11 @@ public partial class Endings : MonoBehaviour {
 	}
 	
 	[System.Serializable]
-	internal sealed class ew : Boo.Lang.GenericGenerator<WaitForSeconds> {
+	internal sealed class BadEndingENGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
 		
 		internal Endings endings;
 		
-		public ew(Endings self_) {
+		public BadEndingENGenerator(Endings self_) {
 			this.endings = self_;
 		}
 		
@@ -216,11 +216,11 @@ public partial class Endings : MonoBehaviour {
 		/// ending from the start with its own counters.
 		/// </summary>
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() {
-			return new Endings.ew.ex(this.endings);
+			return new Endings.BadEndingENGenerator.BadEndingENEnumerator(this.endings);
 		}
 		
 		[System.Serializable]
-		internal sealed class ex : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
+		internal sealed class BadEndingENEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
 			
 			/// <summary>
 			/// These fields carry values between MoveNext calls, because locals would not survive
@@ -244,7 +244,7 @@ public partial class Endings : MonoBehaviour {
 			
 			internal Endings endings;
 			
-			public ex(Endings self_) {
+			public BadEndingENEnumerator(Endings self_) {
 				this.endings = self_;
 			}
 			
@@ -406,24 +406,24 @@ public partial class Endings : MonoBehaviour {
 	}
 	
 	[System.Serializable]
-	internal sealed class ey : Boo.Lang.GenericGenerator<WaitForSeconds> {
+	internal sealed class GoodEndingENGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
 		
 		internal Endings endings;
 		
-		public ey(Endings self_) {
+		public GoodEndingENGenerator(Endings self_) {
 			this.endings = self_;
 		}
 		
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() {
-			return new Endings.ey.ez(this.endings);
+			return new Endings.GoodEndingENGenerator.GoodEndingENEnumerator(this.endings);
 		}
 		
 		[System.Serializable]
-		internal sealed class ez : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
+		internal sealed class GoodEndingENEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
 			
 			internal Endings endings;
 			
-			public ez(Endings self_) {
+			public GoodEndingENEnumerator(Endings self_) {
 				this.endings = self_;
 			}
 			
@@ -577,20 +577,20 @@ public partial class Endings : MonoBehaviour {
 	}
 	
 	[System.Serializable]
-	internal sealed class fa : Boo.Lang.GenericGenerator<WaitForSeconds> {
+	internal sealed class BadEndingB_ENGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
 		
 		internal Endings endings;
 		
-		public fa(Endings self_) {
+		public BadEndingB_ENGenerator(Endings self_) {
 			this.endings = self_;
 		}
 		
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() {
-			return new Endings.fa.fb(this.endings);
+			return new Endings.BadEndingB_ENGenerator.BadEndingB_ENEnumerator(this.endings);
 		}
 		
 		[System.Serializable]
-		internal sealed class fb : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
+		internal sealed class BadEndingB_ENEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
 			
 			internal UnityEngine.GameObject endTexture;
 			
@@ -606,7 +606,7 @@ public partial class Endings : MonoBehaviour {
 			
 			internal Endings endings;
 			
-			public fb(Endings self_) {
+			public BadEndingB_ENEnumerator(Endings self_) {
 				this.endings = self_;
 			}
 			
@@ -733,24 +733,24 @@ public partial class Endings : MonoBehaviour {
 	}
 	
 	[System.Serializable]
-	internal sealed partial class fc : Boo.Lang.GenericGenerator<WaitForSeconds> {
+	internal sealed partial class GoodEndingNGP_ENGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
 		
 		internal Endings aei;
 		
-		public fc(Endings self_) {
+		public GoodEndingNGP_ENGenerator(Endings self_) {
 			this.aei = self_;
 		}
 		
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() {
-			return new Endings.fc.fd(this.aei);
+			return new Endings.GoodEndingNGP_ENGenerator.GoodEndingNGP_ENEnumerator(this.aei);
 		}
 		
 		[System.Serializable]
-		internal sealed partial class fd : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
+		internal sealed partial class GoodEndingNGP_ENEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
 			
 			internal Endings aej;
 			
-			public fd(Endings self_) {
+			public GoodEndingNGP_ENEnumerator(Endings self_) {
 				this.aej = self_;
 			}
 		}

@@ -5,9 +5,9 @@ using UnityEngine;
 
 public partial class Endings : MonoBehaviour
 {
-	internal sealed partial class fc : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class GoodEndingNGP_ENGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
-		internal sealed partial class fd : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class GoodEndingNGP_ENEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			/// <summary>
 			/// The return ending runs on fixed waits only. The 3 s start plus every wait up to
@@ -130,7 +130,7 @@ public partial class Endings : MonoBehaviour
 	/// leaves through Out.
 	/// </summary>
 	[Serializable]
-	internal sealed class fe : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class EndingTemplateGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		/// <summary>
 		/// This is the component whose StartCoroutine_Auto runs the helper coroutines and whose
@@ -138,18 +138,18 @@ public partial class Endings : MonoBehaviour
 		/// </summary>
 		internal Endings owner;
 
-		public fe(Endings self_)
+		public EndingTemplateGenerator(Endings self_)
 		{
 			owner = self_;
 		}
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			// Every enumeration gets a fresh ff that starts at state 0. Starting this generator
+			// Every enumeration gets a fresh enumerator that starts at state 0. Starting this generator
 			// again replays the whole sequence instead of resuming it.
-			return new Endings.fe.ff(owner);
+			return new Endings.EndingTemplateGenerator.EndingTemplateEnumerator(owner);
 		}
 		[Serializable]
-		internal sealed class ff : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class EndingTemplateEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal UnityEngine.GameObject overlay;
 
@@ -165,7 +165,7 @@ public partial class Endings : MonoBehaviour
 
 			internal Endings owner;
 
-			public ff(Endings self_)
+			public EndingTemplateEnumerator(Endings self_)
 			{
 				owner = self_;
 			}
@@ -227,20 +227,20 @@ public partial class Endings : MonoBehaviour
 	/// through Out.
 	/// </summary>
 	[Serializable]
-	internal sealed class fg : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class IguanaEndingALLGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal Endings owner;
 
-		public fg(Endings self_)
+		public IguanaEndingALLGenerator(Endings self_)
 		{
 			owner = self_;
 		}
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new Endings.fg.fh(owner);
+			return new Endings.IguanaEndingALLGenerator.IguanaEndingALLEnumerator(owner);
 		}
 		[Serializable]
-		internal sealed class fh : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class IguanaEndingALLEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal UnityEngine.GameObject overlay;
 
@@ -260,7 +260,7 @@ public partial class Endings : MonoBehaviour
 
 			internal Endings owner;
 
-			public fh(Endings self_)
+			public IguanaEndingALLEnumerator(Endings self_)
 			{
 				owner = self_;
 			}
@@ -329,20 +329,20 @@ public partial class Endings : MonoBehaviour
 	/// Scene1B, and it ends on FIN.
 	/// </summary>
 	[Serializable]
-	internal sealed class fi : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class BadEndingESGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal Endings owner;
 
-		public fi(Endings self_)
+		public BadEndingESGenerator(Endings self_)
 		{
 			owner = self_;
 		}
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new Endings.fi.fj(owner);
+			return new Endings.BadEndingESGenerator.BadEndingESEnumerator(owner);
 		}
 		[Serializable]
-		internal sealed class fj : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class BadEndingESEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal UnityEngine.GameObject scene;
 
@@ -362,7 +362,7 @@ public partial class Endings : MonoBehaviour
 
 			internal Endings owner;
 
-			public fj(Endings self_)
+			public BadEndingESEnumerator(Endings self_)
 			{
 				owner = self_;
 			}
@@ -475,24 +475,24 @@ public partial class Endings : MonoBehaviour
 	/// the music is not dimmed before Out.
 	/// </summary>
 	[Serializable]
-	internal sealed class fk : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class GoodEndingESGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal Endings owner;
 
-		public fk(Endings self_)
+		public GoodEndingESGenerator(Endings self_)
 		{
 			owner = self_;
 		}
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new Endings.fk.fl(owner);
+			return new Endings.GoodEndingESGenerator.GoodEndingESEnumerator(owner);
 		}
 		[Serializable]
-		internal sealed class fl : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class GoodEndingESEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal Endings owner;
 
-			public fl(Endings self_)
+			public GoodEndingESEnumerator(Endings self_)
 			{
 				owner = self_;
 			}
@@ -576,23 +576,23 @@ public partial class Endings : MonoBehaviour
 
 
 	[Serializable]
-	internal sealed partial class fm : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class BadEndingB_ESGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		/// <summary>
-		/// This holds the Endings component given at construction and passes it to each new fn.
+		/// This holds the Endings component given at construction and passes it to each new enumerator.
 		/// </summary>
 		internal Endings afo;
 
-		public fm(Endings self_)
+		public BadEndingB_ESGenerator(Endings self_)
 		{
 			afo = self_;
 		}
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new Endings.fm.fn(afo);
+			return new Endings.BadEndingB_ESGenerator.BadEndingB_ESEnumerator(afo);
 		}
 		[Serializable]
-		internal sealed partial class fn : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class BadEndingB_ESEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal UnityEngine.GameObject afp;
 
@@ -608,7 +608,7 @@ public partial class Endings : MonoBehaviour
 
 			internal Endings afv;
 
-			public fn(Endings self_)
+			public BadEndingB_ESEnumerator(Endings self_)
 			{
 				afv = self_;
 			}

@@ -2,8 +2,8 @@ using UnityEngine;
 using System.Collections;
 
 public partial class Endings : MonoBehaviour {
-    internal sealed partial class fm : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
-        internal sealed partial class fn : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
+    internal sealed partial class BadEndingB_ESGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+        internal sealed partial class BadEndingB_ESEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
             /// <summary>
             /// Each case runs one step. Yield(next, wait) records the state to resume in and hands
             /// Unity the delay, so each WaitForSeconds is how long that step's caption or picture
@@ -120,19 +120,19 @@ public partial class Endings : MonoBehaviour {
     /// and Out().
     /// </summary>
     [System.Serializable]
-    internal sealed class fo : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+    internal sealed class GoodEndingNGP_ESGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
         internal Endings self;
-        public fo(Endings self_) => self = self_;
+        public GoodEndingNGP_ESGenerator(Endings self_) => self = self_;
         /// <summary>
         /// Builds a fresh enumerator on every call, so enumerating again replays the sequence from
         /// state 0 instead of resuming.
         /// </summary>
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Endings.fo.fp(self);
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Endings.GoodEndingNGP_ESGenerator.GoodEndingNGP_ESEnumerator(self);
     
         [System.Serializable]
-        internal sealed class fp : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
+        internal sealed class GoodEndingNGP_ESEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
             internal Endings self;
-            public fp(Endings self_) => self = self_;
+            public GoodEndingNGP_ESEnumerator(Endings self_) => self = self_;
 
             /// <summary>
             /// Same state scheme as above: states 2 to 27 in order, each one waiting before the
@@ -292,13 +292,13 @@ public partial class Endings : MonoBehaviour {
     /// Holds the component whose own guiTexture is faded out partway through its enumerator.
     /// </summary>
     [System.Serializable]
-    internal sealed class fq : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+    internal sealed class BadEndingJPGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
         internal Endings self;
-        public fq(Endings self_) => self = self_;
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Endings.fq.fr(self);
+        public BadEndingJPGenerator(Endings self_) => self = self_;
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Endings.BadEndingJPGenerator.BadEndingJPEnumerator(self);
     
         [System.Serializable]
-        internal sealed class fr : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
+        internal sealed class BadEndingJPEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
             /// <summary>
             /// Kept as fields, not locals, because MoveNext returns between steps and locals would
             /// not survive a yield.
@@ -308,7 +308,7 @@ public partial class Endings : MonoBehaviour {
             internal float alpha;
             internal UnityEngine.Color color;
             internal Endings self;
-            public fr(Endings self_) => self = self_;
+            public BadEndingJPEnumerator(Endings self_) => self = self_;
             public override bool MoveNext() {
                 switch (_state) {
                     case 0:
@@ -419,15 +419,15 @@ public partial class Endings : MonoBehaviour {
     /// Holds the component whose ChangeFrame and Out are called by its enumerator.
     /// </summary>
     [System.Serializable]
-    internal sealed class fs : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+    internal sealed class GoodEndingJPGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
         internal Endings self;
-        public fs(Endings self_) => self = self_;
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Endings.fs.ft(self);
+        public GoodEndingJPGenerator(Endings self_) => self = self_;
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Endings.GoodEndingJPGenerator.GoodEndingJPEnumerator(self);
     
         [System.Serializable]
-        internal sealed class ft : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
+        internal sealed class GoodEndingJPEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
             internal Endings self;
-            public ft(Endings self_) => self = self_;
+            public GoodEndingJPEnumerator(Endings self_) => self = self_;
 
             /// <summary>
             /// The opening captions repeat lines from the enumerator above as separate literals
@@ -528,16 +528,16 @@ public partial class Endings : MonoBehaviour {
         }
     }
     [System.Serializable]
-    internal sealed partial class fu : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+    internal sealed partial class BadEndingTRANSGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
         /// <summary>
-        /// Stores the component and passes it to each new fv built by GetEnumerator.
+        /// Stores the component and passes it to each new enumerator built by GetEnumerator.
         /// </summary>
         internal Endings agg;
-        public fu(Endings self_) => agg = self_;
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Endings.fu.fv(agg);
+        public BadEndingTRANSGenerator(Endings self_) => agg = self_;
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Endings.BadEndingTRANSGenerator.BadEndingTRANSEnumerator(agg);
     
         [System.Serializable]
-        internal sealed partial class fv : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
+        internal sealed partial class BadEndingTRANSEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
             /// <summary>
             /// Fields carry values across yields.
             /// </summary>
@@ -550,7 +550,7 @@ public partial class Endings : MonoBehaviour {
             internal int agn;
             internal UnityEngine.Vector3 ago;
             internal Endings agp;
-            public fv(Endings self_) => agp = self_;
+            public BadEndingTRANSEnumerator(Endings self_) => agp = self_;
         }
     }
 }

@@ -5,9 +5,9 @@ public partial class Endings : MonoBehaviour
 {
     // BAD ENDING
 
-    internal sealed partial class fu:Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class BadEndingTRANSGenerator:Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class fv:Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class BadEndingTRANSEnumerator:Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             /// <summary>
             /// Each case runs one beat of this sequence and returns Yield with the state to resume
@@ -188,11 +188,11 @@ public partial class Endings : MonoBehaviour
     /// coroutines there.
     /// </summary>
     [System.Serializable]
-    internal sealed class fw:Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class GoodEndingTRANSGenerator:Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Endings owner;
 
-        public fw(Endings self_)
+        public GoodEndingTRANSGenerator(Endings self_)
         {
             owner = self_;
         }
@@ -363,11 +363,11 @@ public partial class Endings : MonoBehaviour
     /// starts.
     /// </summary>
     [System.Serializable]
-    internal sealed class fy:Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class BadEndingB_TRANSGenerator:Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Endings owner;
 
-        public fy(Endings self_)
+        public BadEndingB_TRANSGenerator(Endings self_)
         {
             owner = self_;
         }
@@ -511,7 +511,7 @@ public partial class Endings : MonoBehaviour
 
     // GOOD ENDING
     [System.Serializable]
-    internal sealed class ga:Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class GoodEndingNGP_TRANSGenerator:Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         /// <summary>
         /// Generator for the good ending. It shows texts 60–96 and four texture swaps on the owner,
@@ -521,7 +521,7 @@ public partial class Endings : MonoBehaviour
         /// </summary>
         internal Endings owner;
 
-        public ga(Endings self_)
+        public GoodEndingNGP_TRANSGenerator(Endings self_)
         {
             owner = self_;
         }
