@@ -131,22 +131,22 @@ public partial class Endings : MonoBehaviour
 	[System.Serializable]
 	internal sealed partial class EndGameGenerator : GenericGenerator<WaitForSeconds>
 	{
-		internal Endings abf;
+		internal Endings self;
 		public EndGameGenerator(Endings self_)
 		{
-			abf = self_;
+			self = self_;
 		}
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new Endings.EndGameGenerator.Enumerator(abf);
+			return new Endings.EndGameGenerator.Enumerator(self);
 		}
 		[System.Serializable]
 		internal sealed partial class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal Endings abg;
+			internal Endings self;
 			public Enumerator(Endings self_)
 			{
-				abg = self_;
+				self = self_;
 			}
 		}
 	}
@@ -154,22 +154,22 @@ public partial class Endings : MonoBehaviour
 	[System.Serializable]
 	internal sealed partial class GoodEndingNGP_TKGenerator : GenericGenerator<WaitForSeconds>
 	{
-		internal Endings acp;
+		internal Endings owner;
 		public GoodEndingNGP_TKGenerator(Endings self_)
 		{
-			acp = self_;
+			owner = self_;
 		}
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new GoodEndingNGP_TKEnumerator(acp);
+			return new GoodEndingNGP_TKEnumerator(owner);
 		}
 		[System.Serializable]
 		internal sealed partial class GoodEndingNGP_TKEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal Endings acq;
+			internal Endings owner;
 			public GoodEndingNGP_TKEnumerator(Endings self_)
 			{
-				acq = self_;
+				owner = self_;
 			}
 		}
 	}

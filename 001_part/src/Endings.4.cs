@@ -24,12 +24,12 @@ public partial class Endings : MonoBehaviour
 					MapMusic.Atenuar();
 					// Endings 3 and 4 fade with 4 and wait 3.9 s instead of 2 and 1.9 s, so they
 					// hold two seconds longer before the next step.
-					if (abg.endingNumber == 4 || abg.endingNumber == 3)
+					if (self.endingNumber == 4 || self.endingNumber == 3)
 					{
-						abg.StartCoroutine_Auto(Msc.Fade(4, true));
+						self.StartCoroutine_Auto(Msc.Fade(4, true));
 						return Yield(3, new WaitForSeconds(3.9f));
 					}
-					abg.StartCoroutine_Auto(Msc.Fade(2, true));
+					self.StartCoroutine_Auto(Msc.Fade(2, true));
 					return Yield(2, new WaitForSeconds(1.9f));
 				}
 				// Both fade branches resume here. They yield different state numbers but need the
@@ -40,11 +40,11 @@ public partial class Endings : MonoBehaviour
 					// This ending-to-flag map (0→44, 1→41, 2→43, 3→45, 4→42) must match the checks
 					// in ShowEndingInfo. The info screen shows only the first time an ending is
 					// reached. Any ending number outside 0–4 skips it.
-					if ((abg.endingNumber == 0 && !Menus.unlockables[44]) || (abg.endingNumber == 1 && !Menus.unlockables[41]) || (abg.endingNumber == 2 && !Menus.unlockables[43]) || (abg.endingNumber == 3 && !Menus.unlockables[45]) || (abg.endingNumber == 4 && !Menus.unlockables[42]))
+					if ((self.endingNumber == 0 && !Menus.unlockables[44]) || (self.endingNumber == 1 && !Menus.unlockables[41]) || (self.endingNumber == 2 && !Menus.unlockables[43]) || (self.endingNumber == 3 && !Menus.unlockables[45]) || (self.endingNumber == 4 && !Menus.unlockables[42]))
 					{
-						abg.StartCoroutine_Auto(abg.ShowEndingInfo());
+						self.StartCoroutine_Auto(self.ShowEndingInfo());
 					}
-					else if (!abg.skip)
+					else if (!self.skip)
 					{
 						UnityEngine.Application.LoadLevel("Credits");
 					}

@@ -33,18 +33,18 @@ public partial class Endings : MonoBehaviour
 					Menus.CreditsSay("Warren kendini tanıttı ve Ethan cihazını geri getirdiği için", " onun elini minnettarlıkla sıktı ve teşekkür etti... ");
 					return Yield(5, new WaitForSeconds(11f));
 				case 5:
-					Msc.UpdateEndingTexture("NGP2", acq.gameObject);
+					Msc.UpdateEndingTexture("NGP2", owner.gameObject);
 					Menus.CreditsSay("Kırmızı Bölge'de daha fazla kalmanın bir anlamı yoktu. Warren'ın düşüncesine ", " göre asistanı oradaki varlıklar tarafından yok edilmişti", " ve Gloom'a bir an önce dönmelerine karar verdi.  ");
 					return Yield(6, new WaitForSeconds(15f));
 				// The picture swap in state 7 happens one second after the white transition and
 				// the sound start. Camera.main must exist and carry an AudioSource, or this line
 				// throws a NullReferenceException.
 				case 6:
-					acq.StartCoroutine_Auto(Msc.ShowEndingWhiteTransition());
+					owner.StartCoroutine_Auto(Msc.ShowEndingWhiteTransition());
 					Camera.main.GetComponent<AudioSource>().PlayOneShot((AudioClip)Resources.Load("sounds/Electric", typeof(AudioClip)));
 					return Yield(7, new WaitForSeconds(1f));
 				case 7:
-					Msc.UpdateEndingTexture("NGP3", acq.gameObject);
+					Msc.UpdateEndingTexture("NGP3", owner.gameObject);
 					return Yield(8, new WaitForSeconds(3f));
 				case 8:
 					Menus.CreditsSay("Döndüklerinde, edindikleri tecrübelerle ilgili uzun uzun konuştular. ", "Warren, ona gece yarısı bir sokağın ortasına ışınlandıklarını ve ", "ajanların onları pusuya düşürdüğünü anlattı. ");
@@ -65,7 +65,7 @@ public partial class Endings : MonoBehaviour
 					Menus.CreditsSay("Gerçek dünyadaki vücudu başka bir varlık tarafından ele geçirildiği için, ", "Ethan'ın tek dönüş seçeneği, gerçek dünyada yaşadığı çevreden ", "herhangi boş bir bedeni sahiplenmesiydi.  ");
 					return Yield(14, new WaitForSeconds(14f));
 				case 14:
-					Msc.UpdateEndingTexture("NGP4", acq.gameObject);
+					Msc.UpdateEndingTexture("NGP4", owner.gameObject);
 					Menus.CreditsSay("Ethan şoktaydı. ", "Geçmişini, kimliğini ve hatta adını bile bilmediği birinin bedeninde", "yaşama fikri hiç hoşuna gitmemişti.  ");
 					return Yield(15, new WaitForSeconds(11f));
 				case 15:
@@ -75,7 +75,7 @@ public partial class Endings : MonoBehaviour
 					Menus.CreditsSay("Bu boyun eğmeyi kendinden emin bir şekilde kabul etti ", "ve doktor hazırlıklara başladı.");
 					return Yield(17, new WaitForSeconds(8f));
 				case 17:
-					Msc.UpdateEndingTexture("NGP5", acq.gameObject);
+					Msc.UpdateEndingTexture("NGP5", owner.gameObject);
 					Menus.CreditsSay("Her şey hazır hale geldikten sonra Warren Ethan'a sonunda uyanmak için", "zamanın geldiğini haber verdi ve ona iyi şanslar diledi.  ");
 					return Yield(18, new WaitForSeconds(4f));
 				// The music change in state 19 starts 5 s after AtenuarSlow is called here.
@@ -83,14 +83,14 @@ public partial class Endings : MonoBehaviour
 					MapMusic.AtenuarSlow();
 					return Yield(19, new WaitForSeconds(5f));
 				case 19:
-					acq.StartCoroutine_Auto(MapMusic.SetMusic("GoodEndingNGP2", 1));
+					owner.StartCoroutine_Auto(MapMusic.SetMusic("GoodEndingNGP2", 1));
 					return Yield(20, new WaitForSeconds(4f));
 				case 20:
-					acq.StartCoroutine_Auto(Msc.ShowEndingWhiteTransition());
+					owner.StartCoroutine_Auto(Msc.ShowEndingWhiteTransition());
 					Camera.main.GetComponent<AudioSource>().PlayOneShot((AudioClip)Resources.Load("sounds/Electric", typeof(AudioClip)));
 					return Yield(21, new WaitForSeconds(1f));
 				case 21:
-					Msc.UpdateEndingTexture("NGP6", acq.gameObject);
+					Msc.UpdateEndingTexture("NGP6", owner.gameObject);
 					return Yield(22, new WaitForSeconds(3f));
 				case 22:
 					Menus.CreditsSay("Ethan'ın gözleri açıldı");
@@ -110,7 +110,7 @@ public partial class Endings : MonoBehaviour
 				// Out() runs as its own coroutine, so it keeps going after this enumerator has
 				// finished.
 				case 27:
-					acq.StartCoroutine_Auto(acq.Out());
+					owner.StartCoroutine_Auto(owner.Out());
 					YieldDefault(1);
 					return false;
 				// A fresh enumerator waits 3 s before the first narration line in state 2.
@@ -517,26 +517,26 @@ public partial class Endings : MonoBehaviour
 	[Serializable]
 	internal sealed partial class GoodEndingNGP_PLGenerator : GenericGenerator<WaitForSeconds>
 	{
-		internal Endings adm;
+		internal Endings owner;
 
 		public GoodEndingNGP_PLGenerator(Endings self_)
 		{
-			adm = self_;
+			owner = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new GoodEndingNGP_PLEnumerator(adm);
+			return new GoodEndingNGP_PLEnumerator(owner);
 		}
 
 		[Serializable]
 		internal sealed partial class GoodEndingNGP_PLEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
-			internal Endings adn;
+			internal Endings owner;
 
 			public GoodEndingNGP_PLEnumerator(Endings self_)
 			{
-				adn = self_;
+				owner = self_;
 			}
 		}
 	}

@@ -37,7 +37,7 @@ public partial class Endings : MonoBehaviour {
 						return Yield(5, new WaitForSeconds(10));
 					
 					case 5:
-						Msc.UpdateEndingTexture("NGP2", this.adn.gameObject);
+						Msc.UpdateEndingTexture("NGP2", this.owner.gameObject);
 						Menus.CreditsSay(new string[] {
 							"Nie było już sensu pozostawania w czerwonym wymiarze, Warren założył ",
 							"że Marcusa pochłonęły złe istoty",
@@ -49,14 +49,14 @@ public partial class Endings : MonoBehaviour {
 						// The transition and the sound must start before the texture update in
 						// state 7. The 1 s wait sets how far into the transition the picture
 						// changes.
-						this.adn.StartCoroutine_Auto(Msc.ShowEndingWhiteTransition());
+						this.owner.StartCoroutine_Auto(Msc.ShowEndingWhiteTransition());
 						// Camera.main is null when no camera is tagged MainCamera, and this line
 						// then throws. The main camera also needs an AudioSource.
 						Camera.main.audio.PlayOneShot((AudioClip)Resources.Load("sounds/Electric", typeof(AudioClip)));
 						return Yield(7, new WaitForSeconds(1));
 					
 					case 7:
-						Msc.UpdateEndingTexture("NGP3", this.adn.gameObject);
+						Msc.UpdateEndingTexture("NGP3", this.owner.gameObject);
 						return Yield(8, new WaitForSeconds(3));
 					
 					case 8:
@@ -104,7 +104,7 @@ public partial class Endings : MonoBehaviour {
 						return Yield(14, new WaitForSeconds(12));
 					
 					case 14:
-						Msc.UpdateEndingTexture("NGP4", this.adn.gameObject);
+						Msc.UpdateEndingTexture("NGP4", this.owner.gameObject);
 						Menus.CreditsSay(new string[] {
 							"Ethan był w szoku, nie podobał mu się ten pomysł, ",
 							"nie chciał być inną osobą, ",
@@ -126,7 +126,7 @@ public partial class Endings : MonoBehaviour {
 						return Yield(17, new WaitForSeconds(8));
 					
 					case 17:
-						Msc.UpdateEndingTexture("NGP5", this.adn.gameObject);
+						Msc.UpdateEndingTexture("NGP5", this.owner.gameObject);
 						Menus.CreditsSay(new string[] {
 							"Gdy wszystko było już gotowe, Warren ",
 							"dał znak i pożegnał się z Ethanem, życząc mu powodzenia i szczęśliwego powrotu, "
@@ -139,20 +139,20 @@ public partial class Endings : MonoBehaviour {
 						return Yield(19, new WaitForSeconds(5));
 					
 					case 19:
-						// SetMusic runs as its own coroutine on adn, so it continues after this
+						// SetMusic runs as its own coroutine on owner, so it continues after this
 						// sequence ends.
-						this.adn.StartCoroutine_Auto(MapMusic.SetMusic("GoodEndingNGP2", 1));
+						this.owner.StartCoroutine_Auto(MapMusic.SetMusic("GoodEndingNGP2", 1));
 						return Yield(20, new WaitForSeconds(4));
 					
 					case 20:
 						// Same ordering as states 6 and 7: transition first, then NGP6 one second
 						// later.
-						this.adn.StartCoroutine_Auto(Msc.ShowEndingWhiteTransition());
+						this.owner.StartCoroutine_Auto(Msc.ShowEndingWhiteTransition());
 						Camera.main.audio.PlayOneShot((AudioClip)Resources.Load("sounds/Electric", typeof(AudioClip)));
 						return Yield(21, new WaitForSeconds(1));
 					
 					case 21:
-						Msc.UpdateEndingTexture("NGP6", this.adn.gameObject);
+						Msc.UpdateEndingTexture("NGP6", this.owner.gameObject);
 						return Yield(22, new WaitForSeconds(3));
 					
 					case 22:
@@ -187,10 +187,10 @@ public partial class Endings : MonoBehaviour {
 						return Yield(27, new WaitForSeconds(2));
 					
 					case 27:
-						this.adn.StartCoroutine_Auto(this.adn.Out());
+						this.owner.StartCoroutine_Auto(this.owner.Out());
 						// YieldDefault(1) marks the generator finished, and returning false ends
 						// this coroutine on this step. Out keeps running because it was started on
-						// adn.
+						// owner.
 						YieldDefault(1);
 						return false;
 					
@@ -735,23 +735,23 @@ public partial class Endings : MonoBehaviour {
 	[System.Serializable]
 	internal sealed partial class GoodEndingNGP_ENGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
 		
-		internal Endings aei;
+		internal Endings owner;
 		
 		public GoodEndingNGP_ENGenerator(Endings self_) {
-			this.aei = self_;
+			this.owner = self_;
 		}
 		
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() {
-			return new Endings.GoodEndingNGP_ENGenerator.GoodEndingNGP_ENEnumerator(this.aei);
+			return new Endings.GoodEndingNGP_ENGenerator.GoodEndingNGP_ENEnumerator(this.owner);
 		}
 		
 		[System.Serializable]
 		internal sealed partial class GoodEndingNGP_ENEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
 			
-			internal Endings aej;
+			internal Endings owner;
 			
 			public GoodEndingNGP_ENEnumerator(Endings self_) {
-				this.aej = self_;
+				this.owner = self_;
 			}
 		}
 	}

@@ -33,19 +33,19 @@ public partial class Endings : MonoBehaviour
 						Menus.CreditsSay(new String[] {"Warren introduced himself and with a handshake full of gratitude", " thanked Ethan for delivering the new device to him... " });
 						return Yield(5, new UnityEngine.WaitForSeconds(12f));
 					case 5:
-						Msc.UpdateEndingTexture("NGP2", aej.gameObject);
+						Msc.UpdateEndingTexture("NGP2", owner.gameObject);
 						Menus.CreditsSay(new String[] {"There was no reason to stay in the red plane, Warren assumed his ", "assistant was devoured by the entities", " and decided to go back to the Gloom at once.  " });
 						return Yield(6, new UnityEngine.WaitForSeconds(14f));
 					case 6:
 						// The white transition and the Electric sound start together. The picture
 						// swap comes 1 s later, in case 7.
-						aej.StartCoroutine_Auto(Msc.ShowEndingWhiteTransition());
+						owner.StartCoroutine_Auto(Msc.ShowEndingWhiteTransition());
 						// Camera.main must carry an AudioSource. Otherwise .audio is null and this
 						// line throws, which stops the ending in this state.
 						UnityEngine.Camera.main.audio.PlayOneShot((AudioClip)UnityEngine.Resources.Load("sounds/Electric", typeof(AudioClip)));
 						return Yield(7, new UnityEngine.WaitForSeconds(1f));
 					case 7:
-						Msc.UpdateEndingTexture("NGP3", aej.gameObject);
+						Msc.UpdateEndingTexture("NGP3", owner.gameObject);
 						return Yield(8, new UnityEngine.WaitForSeconds(3f));
 					case 8:
 						Menus.CreditsSay(new String[] {"After their return, they had a very long talk about their experiences. ", "Warren explained that they spawned in the middle of the night, ", "there in the middle of a street and the agents ambushed them... " });
@@ -66,7 +66,7 @@ public partial class Endings : MonoBehaviour
 						Menus.CreditsSay(new String[] {"Since his real world body was taken by another entity, the only way Ethan ", "had to return, was by taking possession of an empty body ", "of a random person around the zone where he used to live.  " });
 						return Yield(14, new UnityEngine.WaitForSeconds(17f));
 					case 14:
-						Msc.UpdateEndingTexture("NGP4", aej.gameObject);
+						Msc.UpdateEndingTexture("NGP4", owner.gameObject);
 						Menus.CreditsSay(new String[] {"Ethan was shocked, he didn't like the idea of living in someone else's body, ", "including their identity and the life that person had, ", "not even knowing anything about their past, not even their name.  " });
 						return Yield(15, new UnityEngine.WaitForSeconds(17f));
 					case 15:
@@ -76,7 +76,7 @@ public partial class Endings : MonoBehaviour
 						Menus.CreditsSay(new String[] {"He accepted with resignation but determination, ", "and the doctor began with the preparations."});
 						return Yield(17, new UnityEngine.WaitForSeconds(10f));
 					case 17:
-						Msc.UpdateEndingTexture("NGP5", aej.gameObject);
+						Msc.UpdateEndingTexture("NGP5", owner.gameObject);
 						Menus.CreditsSay(new String[] {"After setting up everything, Warren told Ethan it was finally the time ", "for his awakening, Warren wished him good luck and a pleasant return.  " });
 						return Yield(18, new UnityEngine.WaitForSeconds(5f));
 					case 18:
@@ -85,16 +85,16 @@ public partial class Endings : MonoBehaviour
 					case 19:
 						// The new track starts 5 s after AtenuarSlow in case 18, and the white
 						// transition follows 5 s after that.
-						aej.StartCoroutine_Auto(MapMusic.SetMusic("GoodEndingNGP2", 1));
+						owner.StartCoroutine_Auto(MapMusic.SetMusic("GoodEndingNGP2", 1));
 						return Yield(20, new UnityEngine.WaitForSeconds(5f));
 					case 20:
 						// This repeats the transition from case 6: transition and sound first,
 						// then the NGP6 swap 1 s later.
-						aej.StartCoroutine_Auto(Msc.ShowEndingWhiteTransition());
+						owner.StartCoroutine_Auto(Msc.ShowEndingWhiteTransition());
 						UnityEngine.Camera.main.audio.PlayOneShot((AudioClip)UnityEngine.Resources.Load("sounds/Electric", typeof(AudioClip)));
 						return Yield(21, new UnityEngine.WaitForSeconds(1f));
 					case 21:
-						Msc.UpdateEndingTexture("NGP6", aej.gameObject);
+						Msc.UpdateEndingTexture("NGP6", owner.gameObject);
 						return Yield(22, new UnityEngine.WaitForSeconds(3f));
 					case 22:
 						Menus.CreditsSay(new String[] {"Ethan awakened... " });
@@ -114,7 +114,7 @@ public partial class Endings : MonoBehaviour
 					case 27:
 						// Out runs as its own coroutine on the component. This generator ends at
 						// once and does not wait for it.
-						aej.StartCoroutine_Auto(aej.Out());
+						owner.StartCoroutine_Auto(owner.Out());
 						YieldDefault(1);
 						return false;
 					default:
@@ -581,36 +581,36 @@ public partial class Endings : MonoBehaviour
 		/// <summary>
 		/// This holds the Endings component given at construction and passes it to each new enumerator.
 		/// </summary>
-		internal Endings afo;
+		internal Endings owner;
 
 		public BadEndingB_ESGenerator(Endings self_)
 		{
-			afo = self_;
+			owner = self_;
 		}
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new Endings.BadEndingB_ESGenerator.BadEndingB_ESEnumerator(afo);
+			return new Endings.BadEndingB_ESGenerator.BadEndingB_ESEnumerator(owner);
 		}
 		[Serializable]
 		internal sealed partial class BadEndingB_ESEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal UnityEngine.GameObject afp;
+			internal UnityEngine.GameObject endTexture;
 
-			internal int afq;
+			internal int fadeStep;
 
-			internal int afr;
+			internal int startAlpha;
 
-			internal UnityEngine.Color afs;
+			internal UnityEngine.Color startColor;
 
-			internal float aft;
+			internal float fadeAlpha;
 
-			internal UnityEngine.Color afu;
+			internal UnityEngine.Color fadeColor;
 
-			internal Endings afv;
+			internal Endings owner;
 
 			public BadEndingB_ESEnumerator(Endings self_)
 			{
-				afv = self_;
+				owner = self_;
 			}
 		}
 	}

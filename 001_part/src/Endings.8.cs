@@ -37,12 +37,12 @@ public partial class Endings : MonoBehaviour {
                         });
                         return Yield(6, new WaitForSeconds(13));
                     case 6:
-                        // The transition runs as its own coroutine on afv and is not awaited. The
+                        // The transition runs as its own coroutine on owner and is not awaited. The
                         // picture swap below lands one second after it starts.
-                        afv.StartCoroutine_Auto(Msc.ShowEndingBlackTransition());
+                        owner.StartCoroutine_Auto(Msc.ShowEndingBlackTransition());
                         return Yield(7, new WaitForSeconds(1));
                     case 7:
-                        Msc.UpdateEndingTexture("b2", afv.gameObject);
+                        Msc.UpdateEndingTexture("b2", owner.gameObject);
                         return Yield(8, new WaitForSeconds(2));
                     case 8:
                         Menus.CreditsSay(new string[] {"Era un día normal, Ethan estaba cenando.  "});
@@ -62,36 +62,35 @@ public partial class Endings : MonoBehaviour {
                         // stays up about 8 s before the next one.
                         return Yield(12, new WaitForSeconds(3));
                     case 12:
-                        // The new picture starts at alpha 0 so the fade begins from invisible. afq
-                        // counts the fade steps.
-                        afp = Msc.CreateEndingTexture("b3", 2);
-                        afr = 0;
+                        // The new picture starts at alpha 0 so the fade begins from invisible.
+                        endTexture = Msc.CreateEndingTexture("b3", 2);
+                        startAlpha = 0;
                         // Color is a struct, so the alpha has to be changed on a copy and the copy
                         // assigned back. Setting guiTexture.color.a directly does not compile.
-                        afs = afp.guiTexture.color;
-                        afs.a = afr;
-                        afp.guiTexture.color = afs;
-                        afq = 0;
-                        // The fade loops through state 13 until FadeInNextStep sees afq reach 50.
+                        startColor = endTexture.guiTexture.color;
+                        startColor.a = startAlpha;
+                        endTexture.guiTexture.color = startColor;
+                        fadeStep = 0;
+                        // The fade loops through state 13 until FadeInNextStep sees fadeStep reach 50.
                         return FadeInNextStep();
                     case 13:
                         // Adds to whatever alpha the texture has now, so anything else touching
                         // this alpha during the fade shifts the end value as well.
-                        aft = (afp.guiTexture.color.a + 0.01f);
-                        afu = afp.guiTexture.color;
-                        afu.a = aft;
-                        afp.guiTexture.color = afu;
-                        afq++;
+                        fadeAlpha = (endTexture.guiTexture.color.a + 0.01f);
+                        fadeColor = endTexture.guiTexture.color;
+                        fadeColor.a = fadeAlpha;
+                        endTexture.guiTexture.color = fadeColor;
+                        fadeStep++;
                         return FadeInNextStep();
                     case 14:
                         // Music dimming and the exit start in the same step. Neither is awaited.
                         MapMusic.AtenuarSlow();
-                        afv.StartCoroutine_Auto(afv.Out());
+                        owner.StartCoroutine_Auto(owner.Out());
                         // The picture is kept 3.9 s into Out before it is destroyed, so it stays
                         // on screen while the exit runs.
                         return Yield(15, new WaitForSeconds(3.9f));
                     case 15:
-                        UnityEngine.Object.Destroy(afp.gameObject);
+                        UnityEngine.Object.Destroy(endTexture.gameObject);
                         // Enters the finished state with no value and ends the enumeration.
                         YieldDefault(1);
                         return false;
@@ -105,7 +104,7 @@ public partial class Endings : MonoBehaviour {
             /// picture stops at half opacity, not full.
             /// </summary>
             private bool FadeInNextStep() {
-                if (afq < 50) {
+                if (fadeStep < 50) {
                     return Yield(13, new WaitForSeconds(0.1f));
                 }
                 // Said only once the counter reaches 50, so this closing line always waits for the
@@ -532,25 +531,25 @@ public partial class Endings : MonoBehaviour {
         /// <summary>
         /// Stores the component and passes it to each new enumerator built by GetEnumerator.
         /// </summary>
-        internal Endings agg;
-        public BadEndingTRANSGenerator(Endings self_) => agg = self_;
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Endings.BadEndingTRANSGenerator.BadEndingTRANSEnumerator(agg);
+        internal Endings owner;
+        public BadEndingTRANSGenerator(Endings self_) => owner = self_;
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Endings.BadEndingTRANSGenerator.BadEndingTRANSEnumerator(owner);
     
         [System.Serializable]
         internal sealed partial class BadEndingTRANSEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
             /// <summary>
             /// Fields carry values across yields.
             /// </summary>
-            internal UnityEngine.GameObject agh;
-            internal int agi;
-            internal int agj;
-            internal UnityEngine.Color agk;
-            internal float agl;
-            internal UnityEngine.Color agm;
-            internal int agn;
-            internal UnityEngine.Vector3 ago;
-            internal Endings agp;
-            public BadEndingTRANSEnumerator(Endings self_) => agp = self_;
+            internal UnityEngine.GameObject sceneObject;
+            internal int fadeStep;
+            internal int eyeAlpha;
+            internal UnityEngine.Color eyeColor;
+            internal float fadeAlpha;
+            internal UnityEngine.Color fadeColor;
+            internal int sceneDepth;
+            internal UnityEngine.Vector3 scenePosition;
+            internal Endings owner;
+            public BadEndingTRANSEnumerator(Endings self_) => owner = self_;
         }
     }
 }

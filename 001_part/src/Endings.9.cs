@@ -27,10 +27,10 @@ public partial class Endings : MonoBehaviour
                         // The eye GUI is hidden by copying its color, zeroing alpha and assigning
                         // it back. Color is a struct, so the change only takes effect on the
                         // write-back.
-                        agj = 0;
-                        agk = Menus.eyeGUI.guiTexture.color;
-                        agk.a = agj;
-                        Menus.eyeGUI.guiTexture.color = agk;
+                        eyeAlpha = 0;
+                        eyeColor = Menus.eyeGUI.guiTexture.color;
+                        eyeColor.a = eyeAlpha;
+                        Menus.eyeGUI.guiTexture.color = eyeColor;
                         Menus.CreditsSay(new string[]
                             {
                                 TRANSLATOR.endingTexts[1],
@@ -78,22 +78,21 @@ public partial class Endings : MonoBehaviour
                                 TRANSLATOR.endingTexts[15]
                             });
                         // GUI textures are layered by z, so the 7 here sets where this image sits
-                        // relative to agp's texture, which is faded out next.
-                        agh =
+                        // relative to owner's texture, which is faded out next.
+                        sceneObject =
                             ((GameObject)
                                 Instantiate(
                                     Resources.Load("GUI/FinalScenes", typeof (GameObject)),
                                     new Vector3(0.5f, 0.5f, 7), Quaternion.identity));
-                        agh.guiTexture.texture =
+                        sceneObject.guiTexture.texture =
                             ((Texture2D)
                             Resources.Load("GUI/Ending/Scene1B",
                                 typeof (Texture2D)));
-                        // agi counts fade steps. It must be reset here because state 8 only
-                        // increments it.
-                        agi = 0;
+                        // fadeStep must be reset here because state 8 only increments it.
+                        fadeStep = 0;
                         return NextFadeOutStep();
                     case 8:
-                        ++agi;
+                        ++fadeStep;
                         return NextFadeOutStep();
                     case 9:
                         Menus.CreditsSay(new string[]
@@ -115,20 +114,20 @@ public partial class Endings : MonoBehaviour
                                 TRANSLATOR.endingTexts[20],
                                 TRANSLATOR.endingTexts[21]
                             });
-                        // The music fade runs as its own coroutine on agp, so the captions keep
+                        // The music fade runs as its own coroutine on owner, so the captions keep
                         // their timing while it plays.
-                        agp.StartCoroutine_Auto(Msc.Fade(4, true));
+                        owner.StartCoroutine_Auto(Msc.Fade(4, true));
                         return Yield(12, new WaitForSeconds(3.9F));
                     case 12:
                         // The scene image is tinted black at full alpha and moved from z 7 to z 1,
                         // so GUI elements with a greater z draw over it.
-                        agh.guiTexture.color =
+                        sceneObject.guiTexture.color =
                             new Color(0, 0, 0, 1);
-                        agn = 1;
-                        ago = ((Component) agh.guiTexture).transform.position;
-                        ago.z = agn;
-                        ((Component) agh.guiTexture).transform.position =
-                            ago;
+                        sceneDepth = 1;
+                        scenePosition = ((Component) sceneObject.guiTexture).transform.position;
+                        scenePosition.z = sceneDepth;
+                        ((Component) sceneObject.guiTexture).transform.position =
+                            scenePosition;
                         return Yield(13, new WaitForSeconds(7));
                     case 13:
                         Menus.CreditsSay(new string[]
@@ -148,10 +147,10 @@ public partial class Endings : MonoBehaviour
                         Menus.CreditsSay(new string[] {TRANSLATOR.endingTexts[26]});
                         return Yield(16, new WaitForSeconds(1));
                     case 16:
-                        // After the music is attenuated, Out is started on agp and this generator
+                        // After the music is attenuated, Out is started on owner and this generator
                         // ends.
                         MapMusic.Atenuar();
-                        agp.StartCoroutine_Auto(agp.Out());
+                        owner.StartCoroutine_Auto(owner.Out());
                         YieldDefault(1);
                         return false;
                     default:
@@ -160,7 +159,7 @@ public partial class Endings : MonoBehaviour
             }
 
             /// <summary>
-            /// Lowers agp's alpha by 0.05 every 0.1 s, re-entering through state 8. Twenty steps
+            /// Lowers owner's alpha by 0.05 every 0.1 s, re-entering through state 8. Twenty steps
             /// remove 1.0 of alpha over about 2 s, so a texture that starts at 1 ends at 0. It then
             /// waits 14 s before the captions resume in state 9.
             /// </summary>
@@ -168,12 +167,12 @@ public partial class Endings : MonoBehaviour
             {
                 // The stop depends on the step count, not on alpha, so the total drop is 1.0
                 // whatever alpha the texture starts from.
-                if (agi < 20)
+                if (fadeStep < 20)
                 {
-                    agl = ((Component) agp).guiTexture.color.a - 0.05f;
-                    agm = ((Component) agp).guiTexture.color;
-                    agm.a = agl;
-                    ((Component) agp).guiTexture.color = agm;
+                    fadeAlpha = ((Component) owner).guiTexture.color.a - 0.05f;
+                    fadeColor = ((Component) owner).guiTexture.color;
+                    fadeColor.a = fadeAlpha;
+                    ((Component) owner).guiTexture.color = fadeColor;
                     return Yield(8, new WaitForSeconds(0.1f));
                 }
                 return Yield(9, new WaitForSeconds(14));
