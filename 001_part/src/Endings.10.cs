@@ -23,13 +23,13 @@ public partial class Endings : MonoBehaviour
 	public virtual void Bad()
 	{
 		endingNumber = 0;
-		StartSequence(BadEndingEN(), new EndingBadEndSequenceGenerator(this).GetEnumerator(), BadEndingPL(), BadEndingES(), BadEndingJP(), BadEndingTRANS());
+		StartSequence(BadEndingEN(), new BadEndingTKGenerator(this).GetEnumerator(), BadEndingPL(), BadEndingES(), BadEndingJP(), BadEndingTRANS());
 	}
 
 	public virtual void Good()
 	{
 		endingNumber = 1;
-		StartSequence(GoodEndingEN(), new EndingBadEndSequenceRightGenerator(this).GetEnumerator(), GoodEndingPL(), GoodEndingES(), GoodEndingJP(), GoodEndingTRANS());
+		StartSequence(GoodEndingEN(), new GoodEndingTKGenerator(this).GetEnumerator(), GoodEndingPL(), GoodEndingES(), GoodEndingJP(), GoodEndingTRANS());
 	}
 
 	/// <summary>
@@ -48,7 +48,7 @@ public partial class Endings : MonoBehaviour
 	public virtual void BadB()
 	{
 		endingNumber = 3;
-		StartSequence(BadEndingB_EN(), new EndingBadEndSequence2Generator(this).GetEnumerator(), BadEndingB_PL(), BadEndingB_ES(), BadEndingB_EN(), BadEndingB_TRANS());
+		StartSequence(BadEndingB_EN(), new BadEndingB_TKGenerator(this).GetEnumerator(), BadEndingB_PL(), BadEndingB_ES(), BadEndingB_EN(), BadEndingB_TRANS());
 	}
 
 	/// <summary>

@@ -241,16 +241,16 @@ public partial class Endings : MonoBehaviour
 		}
 	}
 	[System.Serializable]
-	internal sealed class EndingBadEndSequenceGenerator : GenericGenerator<WaitForSeconds>
+	internal sealed class BadEndingTKGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Endings self;
-		public EndingBadEndSequenceGenerator(Endings self_)
+		public BadEndingTKGenerator(Endings self_)
 		{
 			self = self_;
 		}
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new Endings.EndingBadEndSequenceGenerator.Enumerator(self);
+			return new Endings.BadEndingTKGenerator.Enumerator(self);
 		}
 		[System.Serializable]
 		internal sealed class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
@@ -392,16 +392,16 @@ public partial class Endings : MonoBehaviour
 		}
 	}
 	[System.Serializable]
-	internal sealed class EndingBadEndSequenceRightGenerator : GenericGenerator<WaitForSeconds>
+	internal sealed class GoodEndingTKGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Endings self;
-		public EndingBadEndSequenceRightGenerator(Endings self_)
+		public GoodEndingTKGenerator(Endings self_)
 		{
 			self = self_;
 		}
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new Endings.EndingBadEndSequenceRightGenerator.Enumerator(self);
+			return new Endings.GoodEndingTKGenerator.Enumerator(self);
 		}
 		[System.Serializable]
 		internal sealed class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
@@ -523,16 +523,16 @@ public partial class Endings : MonoBehaviour
 		}
 	}
 	[System.Serializable]
-	internal sealed class EndingBadEndSequence2Generator : GenericGenerator<WaitForSeconds>
+	internal sealed class BadEndingB_TKGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Endings self;
-		public EndingBadEndSequence2Generator(Endings self_)
+		public BadEndingB_TKGenerator(Endings self_)
 		{
 			self = self_;
 		}
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new Endings.EndingBadEndSequence2Generator.Enumerator(self);
+			return new Endings.BadEndingB_TKGenerator.Enumerator(self);
 		}
 		[System.Serializable]
 		internal sealed class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator

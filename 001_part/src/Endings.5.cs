@@ -122,11 +122,11 @@ public partial class Endings : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class BadEndingGenerator : GenericGenerator<WaitForSeconds>
+	internal sealed class BadEndingPLGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Endings owner;
 
-		public BadEndingGenerator(Endings self_)
+		public BadEndingPLGenerator(Endings self_)
 		{
 			owner = self_;
 		}
@@ -137,11 +137,11 @@ public partial class Endings : MonoBehaviour
 		/// </summary>
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new BadEndingEnumerator(owner);
+			return new BadEndingPLEnumerator(owner);
 		}
 
 		[Serializable]
-		internal sealed class BadEndingEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class BadEndingPLEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal GameObject sceneObject;
 
@@ -161,7 +161,7 @@ public partial class Endings : MonoBehaviour
 
 			internal Endings owner;
 
-			public BadEndingEnumerator(Endings self_)
+			public BadEndingPLEnumerator(Endings self_)
 			{
 				owner = self_;
 			}
@@ -279,11 +279,11 @@ public partial class Endings : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class GoodEndingGenerator : GenericGenerator<WaitForSeconds>
+	internal sealed class GoodEndingPLGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Endings owner;
 
-		public GoodEndingGenerator(Endings self_)
+		public GoodEndingPLGenerator(Endings self_)
 		{
 			owner = self_;
 		}
@@ -293,15 +293,15 @@ public partial class Endings : MonoBehaviour
 		/// </summary>
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new GoodEndingEnumerator(owner);
+			return new GoodEndingPLEnumerator(owner);
 		}
 
 		[Serializable]
-		internal sealed class GoodEndingEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class GoodEndingPLEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal Endings owner;
 
-			public GoodEndingEnumerator(Endings self_)
+			public GoodEndingPLEnumerator(Endings self_)
 			{
 				owner = self_;
 			}
@@ -312,7 +312,7 @@ public partial class Endings : MonoBehaviour
 				{
 				case 1:
 					return false;
-				// States 2 to 7 show the same lines with the same waits as BadEndingEnumerator.
+				// States 2 to 7 show the same lines with the same waits as BadEndingPLEnumerator.
 				// The two endings part after state 7.
 				case 2:
 					Menus.CreditsSay("Zegar tykał,", "bez ustanku, ");
@@ -385,11 +385,11 @@ public partial class Endings : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class PossessedEndingGenerator : GenericGenerator<WaitForSeconds>
+	internal sealed class BadEndingB_PLGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Endings owner;
 
-		public PossessedEndingGenerator(Endings self_)
+		public BadEndingB_PLGenerator(Endings self_)
 		{
 			owner = self_;
 		}
@@ -398,11 +398,11 @@ public partial class Endings : MonoBehaviour
 		{
 			// Returns a new enumerator per call. The overlay and fade fields start empty for every
 			// run.
-			return new PossessedEndingEnumerator(owner);
+			return new BadEndingB_PLEnumerator(owner);
 		}
 
 		[Serializable]
-		internal sealed class PossessedEndingEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class BadEndingB_PLEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal GameObject overlay;
 
@@ -418,7 +418,7 @@ public partial class Endings : MonoBehaviour
 
 			internal Endings owner;
 
-			public PossessedEndingEnumerator(Endings self_)
+			public BadEndingB_PLEnumerator(Endings self_)
 			{
 				owner = self_;
 			}
