@@ -131,9 +131,8 @@ public partial class Endings : MonoBehaviour
 					encabeza.guiText.pixelOffset = new UnityEngine.Vector2(0,36);
 					encabeza.guiText.font = ((UnityEngine.Font)(UnityEngine.Resources.Load("Fonts/PRILANORv1")));
 					encabeza.guiText.fontSize = 24;
-					float headerAlpha = 0.5f;
 					UnityEngine.Color headerColor = encabeza.guiText.color;
-					headerColor.a = headerAlpha;
+					headerColor.a = 0.5f;
 					encabeza.guiText.color = headerColor;
 					encabeza.guiText.text = TextList.GetText(285);
 					mensaje1 = new UnityEngine.GameObject("EndingMessage1");
@@ -623,9 +622,8 @@ public partial class Endings : MonoBehaviour
 					// tex2 is created here and used by states 13–15, so it must exist before
 					// FadeInStep runs.
 					tex2 = Msc.CreateEndingTexture("b3", 2);
-					float startAlpha = 0f;
 					UnityEngine.Color startColor = tex2.guiTexture.color;
-					startColor.a = startAlpha;
+					startColor.a = 0f;
 					tex2.guiTexture.color = startColor;
 					// i must be reset before the first FadeInStep, or the fade length depends on a
 					// previous value.

@@ -147,15 +147,11 @@ public partial class Endings : MonoBehaviour
 
 			internal int fadeStep;
 
-			internal int eyeAlpha;
-
 			internal Color eyeColor;
 
 			internal float fadeAlpha;
 
 			internal Color fadeColor;
-
-			internal int sceneDepth;
 
 			internal Vector3 scenePosition;
 
@@ -178,11 +174,9 @@ public partial class Endings : MonoBehaviour
 				case 1:
 					return false;
 				case 2:
-					// Hides the eye GUI by setting its alpha to 0 before the narration starts. The
-					// int eyeAlpha is widened to the float alpha.
-					eyeAlpha = 0;
+					// Hides the eye GUI by setting its alpha to 0 before the narration starts.
 					eyeColor = Menus.eyeGUI.guiTexture.color;
-					eyeColor.a = eyeAlpha;
+					eyeColor.a = 0;
 					Menus.eyeGUI.guiTexture.color = eyeColor;
 					Menus.CreditsSay("Zegar tykał,", "bez ustanku, ");
 					return Yield(3, new WaitForSeconds(5f));
@@ -228,9 +222,8 @@ public partial class Endings : MonoBehaviour
 					// Turns the scene picture opaque black and moves it from z 7 to z 1, so GUI
 					// elements with a higher z draw over it.
 					sceneObject.guiTexture.color = new Color(0f, 0f, 0f, 1f);
-					sceneDepth = 1;
 					scenePosition = sceneObject.guiTexture.transform.position;
-					scenePosition.z = sceneDepth;
+					scenePosition.z = 1;
 					sceneObject.guiTexture.transform.position = scenePosition;
 					return Yield(13, new WaitForSeconds(7f));
 				case 13:
@@ -408,8 +401,6 @@ public partial class Endings : MonoBehaviour
 
 			internal int fadeStep;
 
-			internal int startAlpha;
-
 			internal Color startColor;
 
 			internal float fadeAlpha;
@@ -466,9 +457,8 @@ public partial class Endings : MonoBehaviour
 					// destroy it.
 					overlay = Msc.CreateEndingTexture("b3", 2);
 					// The overlay starts fully transparent so the stepped fade begins from 0.
-					startAlpha = 0;
 					startColor = overlay.guiTexture.color;
-					startColor.a = startAlpha;
+					startColor.a = 0;
 					overlay.guiTexture.color = startColor;
 					fadeStep = 0;
 					return WaitOrContinue();

@@ -230,15 +230,11 @@ public partial class Endings : MonoBehaviour {
 			
 			internal int fadeStep;
 			
-			internal int eyeAlpha;
-			
 			internal UnityEngine.Color eyeColor;
 			
 			internal float fadeAlpha;
 			
 			internal UnityEngine.Color fadeColor;
-			
-			internal int sceneDepth;
 			
 			internal UnityEngine.Vector3 scenePosition;
 			
@@ -269,9 +265,8 @@ public partial class Endings : MonoBehaviour {
 					case 2:
 						// The eye GUI is hidden by zeroing its alpha before the first caption.
 						// Nothing in this sequence restores it.
-						this.eyeAlpha = 0;
 						this.eyeColor = Menus.eyeGUI.guiTexture.color;
-						this.eyeColor.a = this.eyeAlpha;
+						this.eyeColor.a = 0;
 						Menus.eyeGUI.guiTexture.color = this.eyeColor;
 						Menus.CreditsSay(new string[] {
 							"The tick tock of the clock continued its march,",
@@ -363,9 +358,8 @@ public partial class Endings : MonoBehaviour {
 						// a lower z draw behind those with a higher z, so this changes its order
 						// against the other GUI elements.
 						this.sceneObject.guiTexture.color = new UnityEngine.Color(0f, 0f, 0f, 1f);
-						this.sceneDepth = 1;
 						this.scenePosition = this.sceneObject.guiTexture.transform.position;
-						this.scenePosition.z = this.sceneDepth;
+						this.scenePosition.z = 1;
 						this.sceneObject.guiTexture.transform.position = this.scenePosition;
 						return Yield(13, new WaitForSeconds(7));
 					
@@ -596,8 +590,6 @@ public partial class Endings : MonoBehaviour {
 			
 			internal int fadeStep;
 			
-			internal int startAlpha;
-			
 			internal UnityEngine.Color startColor;
 			
 			internal float fadeAlpha;
@@ -684,9 +676,8 @@ public partial class Endings : MonoBehaviour {
 						// b3 is made fully transparent as soon as it is created, so the fade in
 						// state 13 starts from alpha 0. The other colour channels keep what
 						// CreateEndingTexture gave them.
-						this.startAlpha = 0;
 						this.startColor = this.endTexture.guiTexture.color;
-						this.startColor.a = this.startAlpha;
+						this.startColor.a = 0;
 						this.endTexture.guiTexture.color = this.startColor;
 						this.fadeStep = 0;
 						return Yield(13, new WaitForSeconds(0.1f));

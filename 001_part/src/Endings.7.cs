@@ -155,8 +155,6 @@ public partial class Endings : MonoBehaviour
 
 			internal int step;
 
-			internal int initialAlpha;
-
 			internal UnityEngine.Color initialColor;
 
 			internal float nextAlpha;
@@ -185,9 +183,8 @@ public partial class Endings : MonoBehaviour
 						// fade-in begins.
 						Msc.UpdateEndingTexture("b2", owner.gameObject);
 						overlay = Msc.CreateEndingTexture("b3", 2);
-						initialAlpha = 0;
 						initialColor = overlay.guiTexture.color;
-						initialColor.a = initialAlpha;
+						initialColor.a = 0;
 						overlay.guiTexture.color = initialColor;
 						step = 0;
 						break;
@@ -246,15 +243,11 @@ public partial class Endings : MonoBehaviour
 
 			internal int step;
 
-			internal int initialAlpha;
-
 			internal UnityEngine.Color initialColor;
 
 			internal float nextAlpha;
 
 			internal UnityEngine.Color nextColor;
-
-			internal int finalAlpha;
 
 			internal UnityEngine.Color finalColor;
 
@@ -277,9 +270,8 @@ public partial class Endings : MonoBehaviour
 						// NGP4 is laid over c2 at alpha 0 and faded in by case 4. The EthanIguana
 						// sound starts at the same time as the fade.
 						overlay = Msc.CreateEndingTexture("NGP4", 2);
-						initialAlpha = 0;
 						initialColor = overlay.guiTexture.color;
-						initialColor.a = initialAlpha;
+						initialColor.a = 0;
 						overlay.guiTexture.color = initialColor;
 						UnityEngine.Camera.main.audio.PlayOneShot((AudioClip)UnityEngine.Resources.Load("sounds/EthanIguana", typeof(AudioClip)));
 						step = 0;
@@ -299,9 +291,8 @@ public partial class Endings : MonoBehaviour
 						return Yield(6, new UnityEngine.WaitForSeconds(2.99f));
 					case 6:
 						UnityEngine.Object.Destroy(overlay.gameObject);
-						finalAlpha = 0;
 						finalColor = owner.guiTexture.color;
-						finalColor.a = finalAlpha;
+						finalColor.a = 0;
 						// The overlay is destroyed first, then the component's own texture is set
 						// to alpha 0. This means neither picture stays drawn while Out runs.
 						owner.guiTexture.color = finalColor;
@@ -348,15 +339,11 @@ public partial class Endings : MonoBehaviour
 
 			internal int step;
 
-			internal int eyeAlpha;
-
 			internal UnityEngine.Color eyeColor;
 
 			internal float fadeAlpha;
 
 			internal UnityEngine.Color fadeColor;
-
-			internal int sceneDepth;
 
 			internal Vector3 scenePosition;
 
@@ -373,11 +360,10 @@ public partial class Endings : MonoBehaviour
 					case 1:
 						return false;
 					case 2:
-						eyeAlpha = 0;
 						// The eye GUI is hidden by setting its alpha to 0 before the first
 						// caption. Nothing in this sequence shows it again.
 						eyeColor = Menus.eyeGUI.guiTexture.color;
-						eyeColor.a = eyeAlpha;
+						eyeColor.a = 0;
 						Menus.eyeGUI.guiTexture.color = eyeColor;
 						Menus.CreditsSay(new String[] {"El tic tac del reloj continuó su marcha,", "sin detenerse, "});
 						return Yield(3, new UnityEngine.WaitForSeconds(7f));
@@ -429,9 +415,8 @@ public partial class Endings : MonoBehaviour
 						// created at down to 1. GUI textures are layered by z, so this changes how
 						// it stacks against the other ending textures.
 						scene.guiTexture.color = new UnityEngine.Color(0f, 0f, 0f, 1f);
-						sceneDepth = 1;
 						scenePosition = scene.guiTexture.transform.position;
-						scenePosition.z = sceneDepth;
+						scenePosition.z = 1;
 						scene.guiTexture.transform.position = scenePosition;
 						return Yield(14, new UnityEngine.WaitForSeconds(7f));
 					case 14:
@@ -597,8 +582,6 @@ public partial class Endings : MonoBehaviour
 			internal UnityEngine.GameObject endTexture;
 
 			internal int fadeStep;
-
-			internal int startAlpha;
 
 			internal UnityEngine.Color startColor;
 

@@ -64,11 +64,10 @@ public partial class Endings : MonoBehaviour {
                     case 12:
                         // The new picture starts at alpha 0 so the fade begins from invisible.
                         endTexture = Msc.CreateEndingTexture("b3", 2);
-                        startAlpha = 0;
                         // Color is a struct, so the alpha has to be changed on a copy and the copy
                         // assigned back. Setting guiTexture.color.a directly does not compile.
                         startColor = endTexture.guiTexture.color;
-                        startColor.a = startAlpha;
+                        startColor.a = 0;
                         endTexture.guiTexture.color = startColor;
                         fadeStep = 0;
                         // The fade loops through state 13 until FadeInNextStep sees fadeStep reach 50.
@@ -542,11 +541,9 @@ public partial class Endings : MonoBehaviour {
             /// </summary>
             internal UnityEngine.GameObject sceneObject;
             internal int fadeStep;
-            internal int eyeAlpha;
             internal UnityEngine.Color eyeColor;
             internal float fadeAlpha;
             internal UnityEngine.Color fadeColor;
-            internal int sceneDepth;
             internal UnityEngine.Vector3 scenePosition;
             internal Endings owner;
             public BadEndingTRANSEnumerator(Endings self_) => owner = self_;

@@ -27,9 +27,8 @@ public partial class Endings : MonoBehaviour
                         // The eye GUI is hidden by copying its color, zeroing alpha and assigning
                         // it back. Color is a struct, so the change only takes effect on the
                         // write-back.
-                        eyeAlpha = 0;
                         eyeColor = Menus.eyeGUI.guiTexture.color;
-                        eyeColor.a = eyeAlpha;
+                        eyeColor.a = 0;
                         Menus.eyeGUI.guiTexture.color = eyeColor;
                         Menus.CreditsSay(new string[]
                             {
@@ -123,9 +122,8 @@ public partial class Endings : MonoBehaviour
                         // so GUI elements with a greater z draw over it.
                         sceneObject.guiTexture.color =
                             new Color(0, 0, 0, 1);
-                        sceneDepth = 1;
                         scenePosition = ((Component) sceneObject.guiTexture).transform.position;
-                        scenePosition.z = sceneDepth;
+                        scenePosition.z = 1;
                         ((Component) sceneObject.guiTexture).transform.position =
                             scenePosition;
                         return Yield(13, new WaitForSeconds(7));
@@ -388,8 +386,6 @@ public partial class Endings : MonoBehaviour
 
             internal int step;
 
-            internal int startAlpha;
-
             internal Color startColor;
 
             internal float alpha;
@@ -465,9 +461,8 @@ public partial class Endings : MonoBehaviour
                         // Alpha is forced to 0 so the fade always starts from invisible, whatever
                         // color the created texture has.
                         sceneTexture = Msc.CreateEndingTexture("b3", 2);
-                        startAlpha = 0;
                         startColor = sceneTexture.guiTexture.color;
-                        startColor.a = startAlpha;
+                        startColor.a = 0;
                         sceneTexture.guiTexture.color = startColor;
                         step = 0;
                         return NextFadeInStep();
