@@ -122,9 +122,9 @@ public partial class Endings : MonoBehaviour
                         // so GUI elements with a greater z draw over it.
                         sceneObject.guiTexture.color =
                             new Color(0, 0, 0, 1);
-                        scenePosition = ((Component) sceneObject.guiTexture).transform.position;
+                        scenePosition = sceneObject.guiTexture.transform.position;
                         scenePosition.z = 1;
-                        ((Component) sceneObject.guiTexture).transform.position =
+                        sceneObject.guiTexture.transform.position =
                             scenePosition;
                         return Yield(13, new WaitForSeconds(7));
                     case 13:
@@ -167,10 +167,10 @@ public partial class Endings : MonoBehaviour
                 // whatever alpha the texture starts from.
                 if (fadeStep < 20)
                 {
-                    fadeAlpha = ((Component) owner).guiTexture.color.a - 0.05f;
-                    fadeColor = ((Component) owner).guiTexture.color;
+                    fadeAlpha = owner.guiTexture.color.a - 0.05f;
+                    fadeColor = owner.guiTexture.color;
                     fadeColor.a = fadeAlpha;
-                    ((Component) owner).guiTexture.color = fadeColor;
+                    owner.guiTexture.color = fadeColor;
                     return Yield(8, new WaitForSeconds(0.1f));
                 }
                 return Yield(9, new WaitForSeconds(14));
@@ -435,7 +435,7 @@ public partial class Endings : MonoBehaviour
                         owner.StartCoroutine_Auto(Msc.ShowEndingBlackTransition());
                         return Yield(7, new WaitForSeconds(1));
                     case 7:
-                        Msc.UpdateEndingTexture("b2", ((Component) owner).gameObject);
+                        Msc.UpdateEndingTexture("b2", owner.gameObject);
                         return Yield(8, new WaitForSeconds(2));
                     case 8:
                         Menus.CreditsSay(new string[] {TRANSLATOR.endingTexts[53]});
@@ -560,7 +560,7 @@ public partial class Endings : MonoBehaviour
                             });
                         return Yield(5, new WaitForSeconds(12));
                     case 5:
-                        Msc.UpdateEndingTexture("NGP2", ((Component) owner).gameObject);
+                        Msc.UpdateEndingTexture("NGP2", owner.gameObject);
                         Menus.CreditsSay(new string[]
                             {
                                 TRANSLATOR.endingTexts[65],
@@ -572,13 +572,13 @@ public partial class Endings : MonoBehaviour
                         // The sound plays through the main camera's AudioSource. Without a main
                         // camera carrying an AudioSource, this line throws.
                         owner.StartCoroutine_Auto(Msc.ShowEndingWhiteTransition());
-                        ((Component) Camera.main).audio.PlayOneShot((AudioClip) Resources.Load("sounds/Electric",
+                        Camera.main.audio.PlayOneShot((AudioClip) Resources.Load("sounds/Electric",
                             typeof(AudioClip)));
                         return Yield(7, new WaitForSeconds(1));
                     case 7:
                         // The texture is swapped one second after the white transition is started.
                         Msc.UpdateEndingTexture("NGP3",
-                            ((Component) owner).gameObject);
+                            owner.gameObject);
                         return Yield(8, new WaitForSeconds(3));
                     case 8:
                         Menus.CreditsSay(new string[]
@@ -623,7 +623,7 @@ public partial class Endings : MonoBehaviour
                         return Yield(14, new WaitForSeconds(17));
                     case 14:
                         Msc.UpdateEndingTexture("NGP4",
-                            ((Component) owner).gameObject);
+                            owner.gameObject);
                         Menus.CreditsSay(new string[]
                             {
                                 TRANSLATOR.endingTexts[82],
@@ -643,7 +643,7 @@ public partial class Endings : MonoBehaviour
                         return Yield(17, new WaitForSeconds(10));
                     case 17:
                         Msc.UpdateEndingTexture("NGP5",
-                            ((Component) owner).gameObject);
+                            owner.gameObject);
                         Menus.CreditsSay(new string[]
                             {
                                 TRANSLATOR.endingTexts[88],
@@ -656,16 +656,16 @@ public partial class Endings : MonoBehaviour
                         MapMusic.AtenuarSlow();
                         return Yield(19, new WaitForSeconds(5));
                     case 19:
-                        owner.StartCoroutine_Auto(MapMusic.SetMusic("GoodEndingNGP2", (object) 1));
+                        owner.StartCoroutine_Auto(MapMusic.SetMusic("GoodEndingNGP2", 1));
                         return Yield(20, new WaitForSeconds(5));
                     case 20:
                         owner.StartCoroutine_Auto(Msc.ShowEndingWhiteTransition());
-                        ((Component) Camera.main).audio.PlayOneShot((AudioClip) Resources.Load("sounds/Electric",
+                        Camera.main.audio.PlayOneShot((AudioClip) Resources.Load("sounds/Electric",
                             typeof(AudioClip)));
                         return Yield(21, new WaitForSeconds(1));
                     case 21:
                         Msc.UpdateEndingTexture("NGP6",
-                            ((Component) owner).gameObject);
+                            owner.gameObject);
                         return Yield(22, new WaitForSeconds(3));
                     case 22:
                         Menus.CreditsSay(new string[] {TRANSLATOR.endingTexts[90]});
