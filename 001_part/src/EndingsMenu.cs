@@ -46,10 +46,9 @@ public class EndingsMenu : MonoBehaviour
 		// A static keeps its value across level loads, and Exit leaves it true. Without this
 		// reset, the gallery would stay locked on the next visit.
 		tmpLock = false;
-		int num = ItemType;
 		// The unlock flags are not in item order: item 0 uses 44, 1 uses 41, 2 uses 43, 3 uses 45
 		// and 4 uses 42. A locked item gets endID 5 and the shared locked thumbnail.
-		if (num == 0)
+		if (ItemType == 0)
 		{
 			if (Menus.unlockables[44])
 			{
@@ -64,7 +63,7 @@ public class EndingsMenu : MonoBehaviour
 				guiTexture.texture = (Texture2D)Resources.Load("GUI/Ending/UnlockENDThumb5", typeof(Texture2D));
 			}
 		}
-		else if (num == 1)
+		else if (ItemType == 1)
 		{
 			if (Menus.unlockables[41])
 			{
@@ -77,7 +76,7 @@ public class EndingsMenu : MonoBehaviour
 				guiTexture.texture = (Texture2D)Resources.Load("GUI/Ending/UnlockENDThumb5", typeof(Texture2D));
 			}
 		}
-		else if (num == 2)
+		else if (ItemType == 2)
 		{
 			if (Menus.unlockables[43])
 			{
@@ -90,7 +89,7 @@ public class EndingsMenu : MonoBehaviour
 				guiTexture.texture = (Texture2D)Resources.Load("GUI/Ending/UnlockENDThumb5", typeof(Texture2D));
 			}
 		}
-		else if (num == 3)
+		else if (ItemType == 3)
 		{
 			if (Menus.unlockables[45])
 			{
@@ -103,7 +102,7 @@ public class EndingsMenu : MonoBehaviour
 				guiTexture.texture = (Texture2D)Resources.Load("GUI/Ending/UnlockENDThumb5", typeof(Texture2D));
 			}
 		}
-		else if (num == 4)
+		else if (ItemType == 4)
 		{
 			if (Menus.unlockables[42])
 			{
@@ -116,11 +115,11 @@ public class EndingsMenu : MonoBehaviour
 				guiTexture.texture = (Texture2D)Resources.Load("GUI/Ending/UnlockENDThumb5", typeof(Texture2D));
 			}
 		}
-		else if (num == 5)
+		else if (ItemType == 5)
 		{
 			endNameRef = gameObject;
 		}
-		else if (num == 6)
+		else if (ItemType == 6)
 		{
 			endID = 6;
 		}
@@ -134,45 +133,43 @@ public class EndingsMenu : MonoBehaviour
 		}
 		// This switches on endID, not ItemType. All locked thumbnails share case 5, so they show
 		// the locked hover image and text 555.
-		int num = endID;
-		if (num == 0)
+		if (endID == 0)
 		{
 			guiTexture.texture = (Texture2D)Resources.Load("GUI/Ending/UnlockENDThumb0a", typeof(Texture2D));
 			endNameRef.guiText.text = TextList.GetText(550);
 		}
-		else if (num == 1)
+		else if (endID == 1)
 		{
 			guiTexture.texture = (Texture2D)Resources.Load("GUI/Ending/UnlockENDThumb1a", typeof(Texture2D));
 			endNameRef.guiText.text = TextList.GetText(551);
 		}
-		else if (num == 2)
+		else if (endID == 2)
 		{
 			guiTexture.texture = (Texture2D)Resources.Load("GUI/Ending/UnlockENDThumb2a", typeof(Texture2D));
 			endNameRef.guiText.text = TextList.GetText(552);
 		}
-		else if (num == 3)
+		else if (endID == 3)
 		{
 			guiTexture.texture = (Texture2D)Resources.Load("GUI/Ending/UnlockENDThumb3a", typeof(Texture2D));
 			endNameRef.guiText.text = TextList.GetText(553);
 		}
-		else if (num == 4)
+		else if (endID == 4)
 		{
 			guiTexture.texture = (Texture2D)Resources.Load("GUI/Ending/UnlockENDThumb4a", typeof(Texture2D));
 			endNameRef.guiText.text = TextList.GetText(554);
 		}
-		else if (num == 5)
+		else if (endID == 5)
 		{
 			guiTexture.texture = (Texture2D)Resources.Load("GUI/Ending/UnlockENDThumb5a", typeof(Texture2D));
 			endNameRef.guiText.text = TextList.GetText(555);
 		}
-		else if (num == 6)
+		else if (endID == 6)
 		{
 			// The back button has no thumbnail. Hover raises its text alpha to 1, and exit lowers
 			// it back to 0.6.
 			Camera.main.audio.PlayOneShot((AudioClip)Resources.Load("sounds/menuHover", typeof(AudioClip)));
-			int num2 = 1;
 			Color color = guiText.color;
-			color.a = num2;
+			color.a = 1;
 			guiText.color = color;
 		}
 	}
@@ -183,42 +180,40 @@ public class EndingsMenu : MonoBehaviour
 		{
 			return;
 		}
-		int num = endID;
-		if (num == 0)
+		if (endID == 0)
 		{
 			guiTexture.texture = (Texture2D)Resources.Load("GUI/Ending/UnlockENDThumb0", typeof(Texture2D));
 			endNameRef.guiText.text = string.Empty;
 		}
-		else if (num == 1)
+		else if (endID == 1)
 		{
 			guiTexture.texture = (Texture2D)Resources.Load("GUI/Ending/UnlockENDThumb1", typeof(Texture2D));
 			endNameRef.guiText.text = string.Empty;
 		}
-		else if (num == 2)
+		else if (endID == 2)
 		{
 			guiTexture.texture = (Texture2D)Resources.Load("GUI/Ending/UnlockENDThumb2", typeof(Texture2D));
 			endNameRef.guiText.text = string.Empty;
 		}
-		else if (num == 3)
+		else if (endID == 3)
 		{
 			guiTexture.texture = (Texture2D)Resources.Load("GUI/Ending/UnlockENDThumb3", typeof(Texture2D));
 			endNameRef.guiText.text = string.Empty;
 		}
-		else if (num == 4)
+		else if (endID == 4)
 		{
 			guiTexture.texture = (Texture2D)Resources.Load("GUI/Ending/UnlockENDThumb4", typeof(Texture2D));
 			endNameRef.guiText.text = string.Empty;
 		}
-		else if (num == 5)
+		else if (endID == 5)
 		{
 			guiTexture.texture = (Texture2D)Resources.Load("GUI/Ending/UnlockENDThumb5", typeof(Texture2D));
 			endNameRef.guiText.text = string.Empty;
 		}
-		else if (num == 6)
+		else if (endID == 6)
 		{
-			float num2 = 0.6f;
 			Color color = guiText.color;
-			color.a = num2;
+			color.a = 0.6f;
 			guiText.color = color;
 		}
 	}
@@ -229,8 +224,7 @@ public class EndingsMenu : MonoBehaviour
 		{
 			yield break;
 		}
-		int num = endID;
-		if (num == 0)
+		if (endID == 0)
 		{
 			Camera.main.audio.PlayOneShot((AudioClip)Resources.Load("sounds/menuSelect", typeof(AudioClip)));
 			// The lock is set before the one-second wait, so clicks during the fade start no
@@ -241,7 +235,7 @@ public class EndingsMenu : MonoBehaviour
 			yield return new WaitForSeconds(1);
 			Application.LoadLevel("Caged");
 		}
-		else if (num == 1)
+		else if (endID == 1)
 		{
 			Camera.main.audio.PlayOneShot((AudioClip)Resources.Load("sounds/menuSelect", typeof(AudioClip)));
 			tmpLock = true;
@@ -250,7 +244,7 @@ public class EndingsMenu : MonoBehaviour
 			yield return new WaitForSeconds(1);
 			Application.LoadLevel("GoodEnding");
 		}
-		else if (num == 2)
+		else if (endID == 2)
 		{
 			Camera.main.audio.PlayOneShot((AudioClip)Resources.Load("sounds/menuSelect", typeof(AudioClip)));
 			tmpLock = true;
@@ -259,7 +253,7 @@ public class EndingsMenu : MonoBehaviour
 			yield return new WaitForSeconds(1);
 			Application.LoadLevel("IguanaEnding");
 		}
-		else if (num == 3)
+		else if (endID == 3)
 		{
 			Camera.main.audio.PlayOneShot((AudioClip)Resources.Load("sounds/menuSelect", typeof(AudioClip)));
 			tmpLock = true;
@@ -268,7 +262,7 @@ public class EndingsMenu : MonoBehaviour
 			yield return new WaitForSeconds(1);
 			Application.LoadLevel("BadEndingNGP");
 		}
-		else if (num == 4)
+		else if (endID == 4)
 		{
 			Camera.main.audio.PlayOneShot((AudioClip)Resources.Load("sounds/menuSelect", typeof(AudioClip)));
 			tmpLock = true;
@@ -280,11 +274,11 @@ public class EndingsMenu : MonoBehaviour
 		else
 		{
 			// Locked thumbnails ignore clicks.
-			if (num == 5)
+			if (endID == 5)
 			{
 				yield break;
 			}
-			if (num == 6)
+			if (endID == 6)
 			{
 				StartCoroutine_Auto(Exit());
 			}
