@@ -23,9 +23,6 @@ public partial class TextList : MonoBehaviour
 
     public static void SetText()
     {
-        // This value exists only to be compared with TRANSLATOR.translatorMode, so the first
-        // branch runs when that flag is true.
-        bool translatorMode = true;
         // This must be set before any language method runs, because Turkish() joins versionNumber
         // into langs[7] at that moment. The stored text does not follow later changes until
         // SetText runs again.
@@ -33,7 +30,7 @@ public partial class TextList : MonoBehaviour
         // Translator mode takes priority over GlobalVariables.lang. When TRANSLATOR.translatorMode
         // is true, the language code is never read, and the English speeds and sign texture are
         // used whatever text gets loaded.
-        if (TRANSLATOR.translatorMode == translatorMode)
+        if (TRANSLATOR.translatorMode)
         {
             TRANSLATOR.Load_Normal_Texts();
             textSpeed = 0.02f;
@@ -98,19 +95,19 @@ public partial class TextList : MonoBehaviour
         return langs[id];
     }
 
-    public static string[] GetText(int[] id)
+    public static string[] GetText(int[] ids)
     {
         // Gives one result per requested id, in the same order. A repeated id is simply looked up
         // again, an empty array gives an empty result, and a null array throws before anything is
         // read.
-        string[] strArray = new string[id.Length];
-        for (int i = 0; i < strArray.Length; i++)
+        string[] texts = new string[ids.Length];
+        for (int i = 0; i < texts.Length; i++)
         {
             // Each id is bounds-checked on its own, so one bad id throws and no partial result is
             // returned.
-            strArray[i] = langs[id[i]];
+            texts[i] = langs[ids[i]];
         }
-        return strArray;
+        return texts;
     }
 
     /// <summary>
