@@ -240,9 +240,7 @@ public class KeyConfig : MonoBehaviour{
 			else
 			{
 				var   color = guiTexture.color;
-				int i = 1;
-				var f1 = (float) i;
-				color.a = f1;
+				color.a = 1f;
 				guiTexture.color = color;
 			}
 		}
@@ -258,9 +256,7 @@ public class KeyConfig : MonoBehaviour{
 			else
 			{
 				var   color = guiTexture.color;
-				float f1 = 0.7f;
-				var f2 = f1;
-				color.a = f2;
+				color.a = 0.7f;
 				guiTexture.color = color;
 			}
 		}

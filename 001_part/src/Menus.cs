@@ -247,10 +247,8 @@ public class Menus : MonoBehaviour  {
 			Holder[i+1] = (GameObject)Instantiate(Resources.Load("GUI/InvSlot",typeof(GameObject)) , new Vector3(0, 0, 0), Quaternion.identity);
 			
 			//poner la posición en X
-			int tempPos = 32 * i;
-			
 			Rect slotInset = Holder[i+1].guiTexture.pixelInset;
-			slotInset.x = tempPos;
+			slotInset.x = 32 * i;
 			Holder[i+1].guiTexture.pixelInset = slotInset;
 			
 			
@@ -266,9 +264,8 @@ public class Menus : MonoBehaviour  {
 				Holder[i+9].guiTexture.texture = (Texture)Resources.Load("GUI/Icons/Icon"+Inventory[i]);
 				
 				//Poner pos X
-				int tempPos2 = 32 * i;
 				Rect iconInset = Holder[i+9].guiTexture.pixelInset;
-				iconInset.x = tempPos2;
+				iconInset.x = 32 * i;
 				Holder[i+9].guiTexture.pixelInset = iconInset;
 				
 			}
@@ -292,9 +289,8 @@ public class Menus : MonoBehaviour  {
 		{
 			Holder[22] = (GameObject)Instantiate(Resources.Load("GUI/InvSlotCombine",typeof(GameObject)) , new Vector3(0, 0, 3), Quaternion.identity);
 			
-			int tempPos = curInvSlot*32;
 			Rect firstInset = Holder[22].guiTexture.pixelInset;
-			firstInset.x = tempPos;
+			firstInset.x = curInvSlot*32;
 			Holder[22].guiTexture.pixelInset = firstInset;
 			
 			toCombine[0] = curInvSlot;
@@ -304,9 +300,8 @@ public class Menus : MonoBehaviour  {
 		{
 			Holder[23] = (GameObject)Instantiate(Resources.Load("GUI/InvSlotCombine",typeof(GameObject)) , new Vector3(0, 0, 3), Quaternion.identity);
 			
-			int tempPos = curInvSlot*32;
 			Rect secondInset = Holder[23].guiTexture.pixelInset;
-			secondInset.x = tempPos;
+			secondInset.x = curInvSlot*32;
 			Holder[23].guiTexture.pixelInset = secondInset;
 			
 			toCombine[1] = curInvSlot;
@@ -319,8 +314,7 @@ public class Menus : MonoBehaviour  {
 	public static void CheckCombination()
 	{
 		// Only the first three rows of LISTAS.recipes are checked. A pair matches in either order.
-		int templen = 3;
-		for(int i = 0; i < templen ; i++)
+		for(int i = 0; i < 3 ; i++)
 		{
 			if( (LISTAS.recipes[i,0] == Inventory[toCombine[0]] && LISTAS.recipes[i,1] == Inventory[toCombine[1]] ) ||
 				 (LISTAS.recipes[i,0] == Inventory[toCombine[1]] && LISTAS.recipes[i,1] == Inventory[toCombine[0]] ))

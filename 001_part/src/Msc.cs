@@ -67,12 +67,10 @@ public class Msc : MonoBehaviour {
 	/// with duracion 4 plays at 0.25. When destroy is false the black overlay stays on screen.
 	/// </summary>
 	static public System.Collections.IEnumerator Fade (int duracion, bool destroy) {
-		float duracionR = 0 + duracion;
-		
 		// z = 102 is above every other overlay here (1 to 10), so the black covers them.
 		GameObject vig = (GameObject)Instantiate(Resources.Load("GUI/VignetteBlack", typeof(GameObject)), new Vector3 (0.5f, 0.5f, 102), Quaternion.identity);
 		
-		vig.animation["Fade2Black"].speed = 1f / duracionR;
+		vig.animation["Fade2Black"].speed = 1f / duracion;
 		vig.animation.Play();
 		
 		yield return new WaitForSeconds (duracion);
@@ -91,11 +89,9 @@ public class Msc : MonoBehaviour {
 	/// destroyed afterwards.
 	/// </summary>
 	static public System.Collections.IEnumerator DesFade (int duracion) {
-		float duracionR = 0 + duracion;
-	
 		GameObject vig = (GameObject)Instantiate(Resources.Load("GUI/VignetteBlack", typeof(GameObject)), new Vector3 (0.5f, 0.5f, 10), Quaternion.identity);
 	
-		vig.animation["Fade2Black"].speed = 1f / duracionR * -1;
+		vig.animation["Fade2Black"].speed = 1f / duracion * -1;
 		// With a negative speed, playback has to start at the clip's end; from time 0 it would
 		// finish at once.
 		vig.animation["Fade2Black"].time = vig.animation["Fade2Black"].length;
@@ -171,8 +167,6 @@ public class Msc : MonoBehaviour {
 	/// </summary>
 	static public System.Collections.IEnumerator ShockDeFadeOnly () {
 		GameObject fadeObj = (GameObject)Instantiate(Resources.Load("GUI/ShockFade"), new Vector3 (0.5f, 0.5f, 4), Quaternion.identity);
-		
-		float alphaBase = 0.5f;
 		
 		yield return new WaitForSeconds(0.1f);
 		

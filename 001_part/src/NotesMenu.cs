@@ -250,9 +250,8 @@ public partial class NotesMenu : MonoBehaviour{
 		// arrow, since pixelInset is relative to that point. The arrow object stays alive either
 		// way.
 		if (Menus.currentNoteIndex == 0) {
-		var b = 10;
 		Vector3 prevNotePos = menuStuff[13].transform.position;
-		prevNotePos.x = b; //sets it offscreen
+		prevNotePos.x = 10; //sets it offscreen
 		menuStuff[13].transform.position = prevNotePos;
 		}
 		else {
@@ -263,9 +262,8 @@ public partial class NotesMenu : MonoBehaviour{
 		
 		// Hidden when the next slot is the 0 terminator.
 		if (Menus.notes[Menus.currentNoteIndex + 1] == 0) {
-		var a = 10;
 		Vector3 nextNotePos = menuStuff[14].transform.position;
-		nextNotePos.x = a; //sets offscreen
+		nextNotePos.x = 10; //sets offscreen
 		menuStuff[14].transform.position = nextNotePos;
 		}
 		else {
@@ -294,9 +292,8 @@ public partial class NotesMenu : MonoBehaviour{
 			}
 		}
 		if (currentPage == 0) {
-			var a = 10;
 			Vector3 prevPagePos = menuStuff[18].transform.position;
-			prevPagePos.x = a;//Gui off screen
+			prevPagePos.x = 10;//Gui off screen
 			menuStuff[18].transform.position = prevPagePos;
 		}
 		else {
@@ -307,9 +304,8 @@ public partial class NotesMenu : MonoBehaviour{
 		
 		// Example: with 3 pages and currentPage 2, 3 <= 3 holds, so the next arrow hides.
 		if (numberOfPages <= currentPage + 1) {
-			var b = 10;
 			Vector3 nextPagePos = menuStuff[17].transform.position;
-			nextPagePos.x = b;
+			nextPagePos.x = 10;
 			menuStuff[17].transform.position = nextPagePos;
 		}
 		else {
