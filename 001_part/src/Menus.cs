@@ -59,17 +59,17 @@ public class Menus : MonoBehaviour  {
 	//INVENTARIO
 	public static bool CheckAvailable(int[] items)
 	{
-		bool tempBool = false;
+		bool found = false;
 		for(int i = 0; i < items.Length; i++)
-		{ tempBool = false;
+		{ found = false;
 			for(int j = 0; j < 8; j++)
 			{
 				if(Inventory[j] == items[i])
 				{
-					tempBool = true;
+					found = true;
 				}
 			}
-			if(!tempBool) return false;
+			if(!found) return false;
 		}
 		return true;
 	}
@@ -341,18 +341,18 @@ public class Menus : MonoBehaviour  {
 		ResetSelector(10, new Color(1,0,0,0.5f));
 	}
 
-	public static void ResetSelector(int fadeSpeed, Color colorb)
+	public static void ResetSelector(int fadeSpeed, Color color)
 	{
 		toCombine[0] = -1;
 		toCombine[1] = -1;
 		if(Holder[22] != null)
 		{
-			Holder[22].guiTexture.color = colorb;
+			Holder[22].guiTexture.color = color;
 			((FadeKill)Holder[22].AddComponent(typeof(FadeKill))).Fade(fadeSpeed);
 		}
 		if(Holder[23] != null)
 		{
-			Holder[23].guiTexture.color = colorb;
+			Holder[23].guiTexture.color = color;
 			((FadeKill)Holder[23].AddComponent(typeof(FadeKill))).Fade(fadeSpeed);
 		}
 
@@ -390,14 +390,14 @@ public class Menus : MonoBehaviour  {
 	/// </summary>
 	public static void LoadInventory()
 	{
-		string temp = PlayerPrefs.GetString("Inventory","0000000000000000");
+		string saved = PlayerPrefs.GetString("Inventory","0000000000000000");
 		ClearInventory();
 		for(int i = 0; i < 8; i++)
 		{
-			string temp1 = temp[i*2]+"";
-			string temp2 = temp[i*2+1]+"";
-			Debug.Log("Number="+temp1+temp2);
-			Inventory[i] = int.Parse(temp1 + temp2);
+			string tens = saved[i*2]+"";
+			string ones = saved[i*2+1]+"";
+			Debug.Log("Number="+tens+ones);
+			Inventory[i] = int.Parse(tens + ones);
 		}
 	}
 
@@ -411,11 +411,11 @@ public class Menus : MonoBehaviour  {
 		for(int i = 0; i < 8; i++)
 		{
 			
-			int temp = Inventory[i];
-			if(temp < 10)
-				toString += "0" + temp;
+			int id = Inventory[i];
+			if(id < 10)
+				toString += "0" + id;
 			else
-				toString += temp+"";
+				toString += id+"";
 		}
 		
 		PlayerPrefs.SetString("Inventory",toString);
@@ -428,13 +428,13 @@ public class Menus : MonoBehaviour  {
 	/// </summary>
 	public static void LoadNotes()
 	{
-		string temp = PlayerPrefs.GetString("Notes","00");
-		for(int i = 0; i < (temp.Length / 2); i++)
+		string saved = PlayerPrefs.GetString("Notes","00");
+		for(int i = 0; i < (saved.Length / 2); i++)
 		{
-			string temp1 = temp[i*2]+"";
-			string temp2 = temp[i*2+1]+"";
-			Debug.Log("Number="+temp1+temp2);
-			notes[i] = int.Parse(temp1 + temp2);
+			string tens = saved[i*2]+"";
+			string ones = saved[i*2+1]+"";
+			Debug.Log("Number="+tens+ones);
+			notes[i] = int.Parse(tens + ones);
 		}
 	}
 
@@ -448,14 +448,14 @@ public class Menus : MonoBehaviour  {
 		for(int i = 0; i < 99; i++)
 		{
 			
-			int temp = notes[i];
-			if(temp == 0){
+			int id = notes[i];
+			if(id == 0){
 				break;
 			}
-			if(temp < 10)
-				toString += "0" + temp;
+			if(id < 10)
+				toString += "0" + id;
 			else
-				toString += temp+"";
+				toString += id+"";
 		}
 		
 		PlayerPrefs.SetString("Notes",toString);
@@ -695,9 +695,9 @@ public class Menus : MonoBehaviour  {
 	/// </summary>
 	public static void LoadUnlockables()
 	{
-		string temp = PlayerPrefs.GetString("Unlockables","");
+		string saved = PlayerPrefs.GetString("Unlockables","");
 		for(int i = 0; i < unlockables.Length; i++)
-			unlockables[i] = i < temp.Length && temp[i] == '1';
+			unlockables[i] = i < saved.Length && saved[i] == '1';
 	}
 
 	/// <summary>
