@@ -17,24 +17,24 @@ public class Msc : MonoBehaviour {
 	/// Freeze gets the inverse value, so true frees the view. The main camera must have a receiver
 	/// for Freeze or SendMessage logs an error.
 	/// </summary>
-	static public void EnableMouseLook (bool boolean) {
-		Camera.main.SendMessage("Freeze", !boolean);
+	static public void EnableMouseLook (bool enable) {
+		Camera.main.SendMessage("Freeze", !enable);
 		
-		cameraFix = boolean;
+		cameraFix = enable;
 	}
 
-	static public void EnableCursorGraph (bool boolean) {
-		Screen.showCursor = boolean;
+	static public void EnableCursorGraph (bool show) {
+		Screen.showCursor = show;
 	}
 
 	/// <summary>
 	/// Assumes the main camera's parent holds a CharacterMotor. Without one, the cast yields null
 	/// and setting canControl throws.
 	/// </summary>
-	static public void EnableMovement (bool boolean) {
-		((CharacterMotor)Camera.main.transform.parent.GetComponent(typeof(CharacterMotor))).canControl = boolean;
+	static public void EnableMovement (bool enable) {
+		((CharacterMotor)Camera.main.transform.parent.GetComponent(typeof(CharacterMotor))).canControl = enable;
 		
-		Debug.Log("Se supone que cambio "+boolean);
+		Debug.Log("Se supone que cambio "+enable);
 	}
 
 	static public void KillPlayer () {
@@ -46,13 +46,13 @@ public class Msc : MonoBehaviour {
 		Camera.main.SendMessage("Hurt", null);
 	}
 
-	static public void ShowAction (bool boolean) {
+	static public void ShowAction (bool show) {
 		// Llaman esta funcion muchas veces y se multiplica el agarrado
 		// CameraFix asegura que solo se ejecute una vez por cada desactivacion del CameraLook
 		if (cameraFix2 && actionIndicator != null)
 			Destroy(actionIndicator.gameObject);
 		
-		if (boolean) {
+		if (show) {
 			if (actionIndicator == null)
 				actionIndicator = (GameObject)Instantiate(Resources.Load("GUI/ActionCursor", typeof(GameObject)), new Vector3 (0.5f, 0.5f, 1), Quaternion.identity);
 		}
@@ -79,9 +79,9 @@ public class Msc : MonoBehaviour {
 			Destroy (vig);
 	}
 
-	static public void EnableInteract (bool boolean) {
-		canInteract = boolean;
-		Menus.lockInv = !boolean;
+	static public void EnableInteract (bool enable) {
+		canInteract = enable;
+		Menus.lockInv = !enable;
 	}
 	
 	/// <summary>
@@ -222,46 +222,46 @@ public class Msc : MonoBehaviour {
 	/// </summary>
 	static public GameObject CreateEndingTexture(string picName, int zPos) 
 	{
-		GameObject tempObj;
-		tempObj = new GameObject();
+		GameObject picture;
+		picture = new GameObject();
 		
-		tempObj.transform.position = new Vector3(0.5f, 0.5f, zPos);
-		tempObj.transform.localScale = Vector3.zero;
+		picture.transform.position = new Vector3(0.5f, 0.5f, zPos);
+		picture.transform.localScale = Vector3.zero;
 		
-		tempObj.AddComponent(typeof(GUITexture));
+		picture.AddComponent(typeof(GUITexture));
 	
-		tempObj.guiTexture.texture = (Texture2D)Resources.Load("GUI/Ending/" + picName, typeof(Texture2D));
-		tempObj.AddComponent(typeof(FitGUIOnScreen));
+		picture.guiTexture.texture = (Texture2D)Resources.Load("GUI/Ending/" + picName, typeof(Texture2D));
+		picture.AddComponent(typeof(FitGUIOnScreen));
 		
-		return tempObj;
+		return picture;
 	}
 	
 	// Fade to black
 	static public System.Collections.IEnumerator ShowEndingBlackTransition() 
 	{
-		GameObject tempObj;
-		tempObj = new GameObject();
+		GameObject overlay;
+		overlay = new GameObject();
 		
-		tempObj.transform.position = new Vector3(0.5f, 0.5f, 10);
-		tempObj.transform.localScale = Vector3.zero;
+		overlay.transform.position = new Vector3(0.5f, 0.5f, 10);
+		overlay.transform.localScale = Vector3.zero;
 		
-		tempObj.AddComponent(typeof(GUITexture));
+		overlay.AddComponent(typeof(GUITexture));
 		
-		tempObj.guiTexture.texture = (Texture2D)Resources.Load("GUI/NotesMenu/PlainBlack", typeof(Texture2D));
-		tempObj.AddComponent(typeof(FitGUIOnScreen));
+		overlay.guiTexture.texture = (Texture2D)Resources.Load("GUI/NotesMenu/PlainBlack", typeof(Texture2D));
+		overlay.AddComponent(typeof(FitGUIOnScreen));
 		
-		Color startColor = tempObj.guiTexture.color;
+		Color startColor = overlay.guiTexture.color;
 		startColor.a = 0;
-		tempObj.guiTexture.color = startColor;
+		overlay.guiTexture.color = startColor;
 		
 		// 40 steps × 0.0125 bring alpha to 0.5, which is a GUITexture's normal full strength. It
 		// is held for 1 s, then brought back to 0.
 		for (int x = 0; x < 40; x ++) 
 		{
 			yield return new WaitForFixedUpdate();
-			Color color = tempObj.guiTexture.color;
+			Color color = overlay.guiTexture.color;
 			color.a += 0.0125f;
-			tempObj.guiTexture.color = color;
+			overlay.guiTexture.color = color;
 		}
 		
 		yield return new WaitForSeconds(1);
@@ -269,39 +269,39 @@ public class Msc : MonoBehaviour {
 		for (int x = 0; x < 40; x ++) 
 		{
 			yield return new WaitForFixedUpdate();
-			Color color = tempObj.guiTexture.color;
+			Color color = overlay.guiTexture.color;
 			color.a -= 0.0125f;
-			tempObj.guiTexture.color = color;
+			overlay.guiTexture.color = color;
 		}
 		
-		Destroy (tempObj);
+		Destroy (overlay);
 	}
 	
 	
 	// Fade to white
 	static public System.Collections.IEnumerator ShowEndingWhiteTransition() 
 	{
-		GameObject tempObj;
-		tempObj = new GameObject();
+		GameObject overlay;
+		overlay = new GameObject();
 		
-		tempObj.transform.position = new Vector3(0.5f, 0.5f, 10);
-		tempObj.transform.localScale = Vector3.zero;
+		overlay.transform.position = new Vector3(0.5f, 0.5f, 10);
+		overlay.transform.localScale = Vector3.zero;
 		
-		tempObj.AddComponent(typeof(GUITexture));
+		overlay.AddComponent(typeof(GUITexture));
 		
-		tempObj.guiTexture.texture = (Texture2D)Resources.Load("GUI/white", typeof(Texture2D));
-		tempObj.AddComponent(typeof(FitGUIOnScreen));
+		overlay.guiTexture.texture = (Texture2D)Resources.Load("GUI/white", typeof(Texture2D));
+		overlay.AddComponent(typeof(FitGUIOnScreen));
 		
-		Color startColor = tempObj.guiTexture.color;
+		Color startColor = overlay.guiTexture.color;
 		startColor.a = 0;
-		tempObj.guiTexture.color = startColor;
+		overlay.guiTexture.color = startColor;
 		
 		for (int x = 0; x < 40; x ++) 
 		{
 			yield return new WaitForFixedUpdate();
-			Color color = tempObj.guiTexture.color;
+			Color color = overlay.guiTexture.color;
 			color.a += 0.0125f;
-			tempObj.guiTexture.color = color;
+			overlay.guiTexture.color = color;
 		}
 		
 		yield return new WaitForSeconds(1);
@@ -309,12 +309,12 @@ public class Msc : MonoBehaviour {
 		for (int x = 0; x < 40; x ++) 
 		{
 			yield return new WaitForFixedUpdate();
-			Color color = tempObj.guiTexture.color;
+			Color color = overlay.guiTexture.color;
 			color.a -= 0.0125f;
-			tempObj.guiTexture.color = color;
+			overlay.guiTexture.color = color;
 		}
 		
-		Destroy (tempObj);
+		Destroy (overlay);
 	}
 	
 	/// <summary>
