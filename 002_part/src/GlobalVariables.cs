@@ -42,14 +42,14 @@ public static int gameMode;
 
 public static bool WonGame ()
 {
-int tempwg;
+int ended;
 // A missing EndedGame key reads as 0, so any stored nonzero value counts as finished.
 if (PlayerPrefs.GetInt ("EndedGame", 0) == 0) {
-tempwg = 0;
+ended = 0;
 } else {
-tempwg = 1;
+ended = 1;
 }
-return tempwg != 0;
+return ended != 0;
 }
 
 public virtual void Main ()
