@@ -103,7 +103,7 @@ public class Agent : MonoBehaviour
         GameObject nearestVent = null;
         float minimumDistance = 1000f;
         // 16384 is bit 14, so only colliders on layer 14 count as vents, within a radius of 200.
-        LayerMask layerMask = (LayerMask) 16384;
+        LayerMask layerMask = 16384;
         Collider[] colliders = Physics.OverlapSphere(base.transform.position, 200f, layerMask);
         for (int i = 0; i < colliders.Length; i++)
         {

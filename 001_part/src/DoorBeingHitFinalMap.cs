@@ -32,12 +32,12 @@ public class DoorBeingHitFinalMap : MonoBehaviour
 	public virtual IEnumerator Anims()
 	{
 		GlobalVariables.isOnLight = 0;
-		yield return new WaitForSeconds((float)2);
+		yield return new WaitForSeconds(2f);
 		MapMusic.Atenuar();
-		yield return new WaitForSeconds((float)3);
-		base.StartCoroutine_Auto(MapMusic.SetMusic("chill", (object)1));
+		yield return new WaitForSeconds(3f);
+		base.StartCoroutine_Auto(MapMusic.SetMusic("chill", 1));
 		base.StartCoroutine_Auto(Sounds());
-		yield return new WaitForSeconds((float)55);
+		yield return new WaitForSeconds(55f);
 		base.StartCoroutine_Auto(SpawnAgents());
 		MapMusic.Atenuar();
 		yield return new WaitForSeconds(1.5f);
@@ -105,12 +105,12 @@ public class DoorBeingHitFinalMap : MonoBehaviour
 	{
 		// One agent at point 0, then ten at point 1, each 1 to 2 s apart. At least two spawn
 		// points are needed.
-		UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("AGENT", typeof(GameObject)), agentsSpawnPoints[0].transform.position, Quaternion.identity);
+		UnityEngine.Object.Instantiate(Resources.Load("AGENT", typeof(GameObject)), agentsSpawnPoints[0].transform.position, Quaternion.identity);
 		int x = 0;
 		while (x < 10)
 		{
 			yield return new WaitForSeconds(1 + UnityEngine.Random.value);
-			UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("AGENT", typeof(GameObject)), agentsSpawnPoints[1].transform.position, Quaternion.identity);
+			UnityEngine.Object.Instantiate(Resources.Load("AGENT", typeof(GameObject)), agentsSpawnPoints[1].transform.position, Quaternion.identity);
 			x++;
 		}
 	}
@@ -120,13 +120,13 @@ public class DoorBeingHitFinalMap : MonoBehaviour
 		audio.PlayOneShot((AudioClip)Resources.Load("sounds/GateHitOnFall", typeof(AudioClip)));
 		// The tilt jumps to 15 degrees. After the second hit, 16 fixed steps of 5 degrees reach 90
 		// on the last step (15 + 15 × 5).
-		transform.localEulerAngles = new Vector3((float)0, (float)0, (float)15);
-		yield return new WaitForSeconds((float)1);
+		transform.localEulerAngles = new Vector3(0f, 0f, 15f);
+		yield return new WaitForSeconds(1f);
 		audio.PlayOneShot((AudioClip)Resources.Load("sounds/GateHitOnFall", typeof(AudioClip)));
 		int x = 0;
 		while (x < 16)
 		{
-			transform.localEulerAngles = new Vector3((float)0, (float)0, (float)(15 + x * 5));
+			transform.localEulerAngles = new Vector3(0f, 0f, 15 + x * 5);
 			yield return new WaitForFixedUpdate();
 			x++;
 		}
