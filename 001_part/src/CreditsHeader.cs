@@ -27,9 +27,7 @@ public class CreditsHeader : MonoBehaviour
 		while(guiText.color.a > 0)
 		{
 			Color a = guiText.color;
-			float b = 0;
-			b = guiText.color.a - 0.01f;
-			a.a = b;
+			a.a = guiText.color.a - 0.01f;
 			guiText.color = a;
 			yield return new WaitForFixedUpdate();
 		}

@@ -15,7 +15,7 @@ public class DoorOpenClose : MonoBehaviour
 	public virtual IEnumerator Move()
 	{
 		Camera.main.audio.PlayOneShot((AudioClip)Resources.Load("sounds/PianoHit",typeof(AudioClip)));
-		int i = new int();
+		int i;
 		// The collider stays off until the door has swung back.
 		collider.enabled = false;
 		// 30 steps of 3 degrees swing the parent 90 degrees open, then 90 back.

@@ -15,8 +15,7 @@ public class FadeKill : MonoBehaviour{
 		for (int x = 0; x < time; x++) {
 			Debug.Log("esta en el ciclo fade");
 			yield return new WaitForFixedUpdate();
-			float timeB = time;
-			float alfa = guiTexture.color.a-0.5f/timeB;
+			float alfa = guiTexture.color.a-0.5f/time;
 			Color mate = guiTexture.color;
 			mate.a = alfa;
 			guiTexture.color = mate;

@@ -27,9 +27,8 @@ public class FadeText : MonoBehaviour {
 		yield return new WaitForSeconds(times[1]);
 		for (int i=0; i<20;i++){
 			yield return new WaitForSeconds(times[2]/20);
-			float f=guiText.color.a-0.05f;
 			Color c=guiText.color;
-			c.a=f;
+			c.a=guiText.color.a-0.05f;
 			guiText.color=c;
 		}
 		Destroy(this.gameObject);
