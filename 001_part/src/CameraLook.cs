@@ -11,12 +11,12 @@ public class CameraLook : MonoBehaviour {
 	private float cameraSpeed = 1;
 	private int invertY = 1;
 
-	public void Freeze (bool boolean) {
-		frozen = boolean;
+	public void Freeze (bool freeze) {
+		frozen = freeze;
 	}
 
-	public void MenuFreeze (bool boolean) {
-		menuFrozen = boolean;
+	public void MenuFreeze (bool freeze) {
+		menuFrozen = freeze;
 	}
 
 	public void SetCameraSpeed (float speed) {

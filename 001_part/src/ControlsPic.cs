@@ -7,10 +7,10 @@ public class ControlsPic : MonoBehaviour
 	{
 		// Only en and jp swap the picture; any other language keeps the texture assigned in the
 		// scene.
-		var l = GlobalVariables.lang;
-		if(l == "en")
+		var lang = GlobalVariables.lang;
+		if(lang == "en")
 			guiTexture.texture = (Texture2D)Resources.Load ("GUI/KeyConfPics/GameControlsEN", typeof(Texture2D));
-		else if(l == "jp")
+		else if(lang == "jp")
 			guiTexture.texture = (Texture2D)Resources.Load ("GUI/KeyConfPics/GameControlsJP", typeof(Texture2D));
 		return;
 	}

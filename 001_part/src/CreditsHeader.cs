@@ -26,9 +26,9 @@ public class CreditsHeader : MonoBehaviour
 		// end slightly below zero.
 		while(guiText.color.a > 0)
 		{
-			Color a = guiText.color;
-			a.a = guiText.color.a - 0.01f;
-			guiText.color = a;
+			Color color = guiText.color;
+			color.a = guiText.color.a - 0.01f;
+			guiText.color = color;
 			yield return new WaitForFixedUpdate();
 		}
 

@@ -88,13 +88,13 @@ public class Door : MonoBehaviour {
 					// key, llaves
 					isUnlocked = true;
 					
-					string[] makeProfDoorAMessage = new string[3];
+					string[] unlockMessages = new string[3];
 					
-					makeProfDoorAMessage[0] = TextList.GetText(54);
-					makeProfDoorAMessage[1] = TextList.GetText(116);
-					makeProfDoorAMessage[2] = TextList.GetText(69);
+					unlockMessages[0] = TextList.GetText(54);
+					unlockMessages[1] = TextList.GetText(116);
+					unlockMessages[2] = TextList.GetText(69);
 					
-					Menus.Say(new string[] { makeProfDoorAMessage[Msc.MRandom(0, 2)] });
+					Menus.Say(new string[] { unlockMessages[Msc.MRandom(0, 2)] });
 					
 					if (removeItem) 
 						Menus.RemoveItem(requiredItem);
