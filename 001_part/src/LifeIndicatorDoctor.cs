@@ -26,7 +26,7 @@ public class LifeIndicatorDoctor : MonoBehaviour
 			{
 				// 50 steps of 0.02 scroll one full texture width per pass, then the offset wraps
 				// back to 0.
-				renderer.material.mainTextureOffset = new Vector2(x * 0.02f, (float)0);
+				renderer.material.mainTextureOffset = new Vector2(x * 0.02f, 0f);
 				yield return new WaitForFixedUpdate();
 				x++;
 			}

@@ -85,10 +85,10 @@ public class MenuTextShadow : MonoBehaviour
                 Vector2 pixelOffset = this.shadowRef.guiText.pixelOffset;
                 // Jitter is within ±fontSize/4: fontSize 40 gives (0..1 - 0.5) * 40 * 0.5, so
                 // -10..10 pixels.
-                pixelOffset.x = (((float)this.offsets[0]) + ((UnityEngine.Random.value - 0.5f) * ((float)this.guiText.fontSize) * 0.5f));
+                pixelOffset.x = (this.offsets[0] + ((UnityEngine.Random.value - 0.5f) * this.guiText.fontSize * 0.5f));
                 this.shadowRef.guiText.pixelOffset = pixelOffset;
                 pixelOffset = this.shadowRef.guiText.pixelOffset;
-                pixelOffset.y = (((float)this.offsets[1]) + ((UnityEngine.Random.value - 0.5f) * ((float)this.guiText.fontSize) * 0.5f) + ((float)factor));
+                pixelOffset.y = (this.offsets[1] + ((UnityEngine.Random.value - 0.5f) * this.guiText.fontSize * 0.5f) + factor);
                 this.shadowRef.guiText.pixelOffset = pixelOffset;
                 yield return new WaitForFixedUpdate();
             }
