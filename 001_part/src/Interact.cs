@@ -49,7 +49,6 @@ public class Interact : MonoBehaviour
 	/// </summary>
 	public virtual void Use(int item) 
 	{
-		var higue = true;
 		Debug.Log("Se uso el item " + item);
 		
 		
@@ -92,7 +91,7 @@ public class Interact : MonoBehaviour
 					if (descriptionOnUseFailed.Length > 0)
 						Menus.Say (TextList.GetText (descriptionIndexOnUseFailed));
 				}
-				else if(AllOrSingle && Menus.CheckAvailable (requiredItemstoActivate) == higue)
+				else if(AllOrSingle && Menus.CheckAvailable (requiredItemstoActivate))
 				{
 					// itemsToRemove is read at the same index as requiredItemstoActivate, so it
 					// needs at least as many entries.

@@ -40,13 +40,12 @@ public IEnumerator Pic()
 }
 public IEnumerator Fade()
 {
-	float alpha ;
 	// Alpha rises by 10*0.2 + 10*0.05 = 2.5 before the fade-out. From a start of 0, it then takes
 	// 50 fixed steps at 0.05 to reach 0.
 	for (int i = 0; i < 10; i++) 
 	{
 		var c1 = renderer.material.color;
-		c1.a = alpha = renderer.material.color.a + 0.2f;;
+		c1.a = renderer.material.color.a + 0.2f;
 		renderer.material.color = c1;
 		yield return new WaitForFixedUpdate();
 	}
@@ -56,11 +55,11 @@ public IEnumerator Fade()
 
 		if (Random.value >= 0.5f) {
 			var c2 = renderer.material.color;
-			c2.a = alpha = renderer.material.color.a + 0.05f;
+			c2.a = renderer.material.color.a + 0.05f;
 			renderer.material.color = c2;
 		} else {
 			var c3 = renderer.material.color;
-			c3.a = alpha = renderer.material.color.a + 0.05f;;
+			c3.a = renderer.material.color.a + 0.05f;
 			renderer.material.color = c3;
 		}
 		yield return new WaitForFixedUpdate();
@@ -68,7 +67,7 @@ public IEnumerator Fade()
 	}
 	while (renderer.material.color.a > 0) {
 		var c4 = renderer.material.color;
-		c4.a = alpha = renderer.material.color.a - 0.05f;
+		c4.a = renderer.material.color.a - 0.05f;
 		renderer.material.color = c4;
 		yield return new WaitForFixedUpdate();
 	}

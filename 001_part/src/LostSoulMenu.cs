@@ -27,11 +27,10 @@ public IEnumerator Fade()
    while(true)
    {
     yield return new WaitForSeconds(Random.value * 5);
-	float alpha ;
 	for (int i = 0; i < 10; i++) 
 	{
 		var c1 = renderer.material.color;
-		c1.a = alpha = renderer.material.color.a + 0.01f;;
+		c1.a = renderer.material.color.a + 0.01f;
 		renderer.material.color = c1;
 		yield return new WaitForFixedUpdate();
 		yield return new WaitForFixedUpdate();
@@ -40,11 +39,11 @@ public IEnumerator Fade()
 	{
 		if (Random.value >= 0.5f) {
 			var c2 = renderer.material.color;
-			c2.a = alpha = renderer.material.color.a + 0.05f;
+			c2.a = renderer.material.color.a + 0.05f;
 			renderer.material.color = c2;
 		} else {
 			var c3 = renderer.material.color;
-			c3.a = alpha = renderer.material.color.a + 0.05f;;
+			c3.a = renderer.material.color.a + 0.05f;
 			renderer.material.color = c3;
 		}
 		yield return new WaitForFixedUpdate();
@@ -53,7 +52,7 @@ public IEnumerator Fade()
 	// Stops at alpha 0 or just below, and the next pass starts from there.
 	while (renderer.material.color.a > 0) {
 		var c4 = renderer.material.color;
-		c4.a = alpha = renderer.material.color.a - 0.01f;
+		c4.a = renderer.material.color.a - 0.01f;
 		renderer.material.color = c4;
 		yield return new WaitForFixedUpdate();
 	}

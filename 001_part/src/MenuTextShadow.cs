@@ -45,9 +45,8 @@ public class MenuTextShadow : MonoBehaviour
         {
             this.guiText.color = new Color(1f, 0.1f, 0.1f, 0.5f);
         }
-        UnityEngine.GameObject gameObject = this.gameObject;
         // The copy sits one unit lower in z so it draws behind this text.
-        this.shadowRef = ((UnityEngine.GameObject)Instantiate(gameObject, this.transform.position + new Vector3(0f, 0f, -1f), Quaternion.identity));
+        this.shadowRef = ((UnityEngine.GameObject)Instantiate(this.gameObject, this.transform.position + new Vector3(0f, 0f, -1f), Quaternion.identity));
         // Without this the copy would run its own Start and keep spawning copies.
         UnityEngine.Object.Destroy(this.shadowRef.GetComponent(typeof(MenuTextShadow)));
         this.shadowRef.guiText.color = Color.black;
@@ -120,8 +119,7 @@ public class MenuTextShadow : MonoBehaviour
         // Every click is ignored while the lock is set.
         if (menuLock)
             yield break;
-        menuButtons selected = this.buttonType;
-        if (selected == menuButtons.Play)
+        if (this.buttonType == menuButtons.Play)
         {
             MenuTextShadow.menuLock = true;
             MapMusic.Atenuar();
@@ -135,7 +133,7 @@ public class MenuTextShadow : MonoBehaviour
             PlayerPrefs.SetInt("CheckpointNumber", 0);
             Application.LoadLevel("NGNormalIntro");
         }
-        else if (selected == menuButtons.NGPMenu)
+        else if (this.buttonType == menuButtons.NGPMenu)
         {
             MenuTextShadow.menuLock = true;
             this.CreateBlackLayer();
@@ -143,7 +141,7 @@ public class MenuTextShadow : MonoBehaviour
             UnityEngine.Object.Instantiate(Resources.Load("GUI/GameModesSelect", typeof(GameObject)), this.transform.position + new Vector3(0f, 0f, 1.1f), Quaternion.identity);
             MenuTextShadow.CreateMenuAudio("menuSelect");
         }
-        else if (selected == menuButtons.Continue)
+        else if (this.buttonType == menuButtons.Continue)
         {
             // Continue needs a stored map; see CanClick.
             if (!this.CanClick())
@@ -169,7 +167,7 @@ public class MenuTextShadow : MonoBehaviour
                 Application.LoadLevel(newValue);
             }
         }
-        else if (selected == menuButtons.How2Play)
+        else if (this.buttonType == menuButtons.How2Play)
         {
             MenuTextShadow.CreateMenuAudio("menuSelect");
             MenuTextShadow.menuOptionRef = this.gameObject;
@@ -188,13 +186,13 @@ public class MenuTextShadow : MonoBehaviour
                 UnityEngine.Object.Destroy(MenuTextShadow.controlObj[1].gameObject);
             }
         }
-        else if (selected == menuButtons.OutControls)
+        else if (this.buttonType == menuButtons.OutControls)
         {
             UnityEngine.Object.Destroy(MenuTextShadow.controlObj[0].gameObject);
             MenuTextShadow.controlObj[1].SendMessage("KillShadow", null);
             UnityEngine.Object.Destroy(MenuTextShadow.controlObj[1].gameObject);
         }
-        else if (selected == menuButtons.Credits)
+        else if (this.buttonType == menuButtons.Credits)
         {
             MenuTextShadow.CreateMenuAudio("menuSelect");
             MenuTextShadow.menuLock = true;
@@ -205,7 +203,7 @@ public class MenuTextShadow : MonoBehaviour
             yield return new WaitForSeconds(2f);
             Application.LoadLevel("Credits");
         }
-        else if (selected == menuButtons.Quit)
+        else if (this.buttonType == menuButtons.Quit)
         {
             MenuTextShadow.CreateMenuAudio("menuSelect");
             MenuTextShadow.menuLock = true;
@@ -216,7 +214,7 @@ public class MenuTextShadow : MonoBehaviour
             yield return new WaitForSeconds(1f);
             Application.Quit();
         }
-        else if (selected == menuButtons.Extra)
+        else if (this.buttonType == menuButtons.Extra)
         {
             MenuTextShadow.menuLock = true;
             this.CreateBlackLayer();
@@ -234,8 +232,7 @@ public class MenuTextShadow : MonoBehaviour
             return false;
         if (this.buttonType == menuButtons.Continue)
         {
-            string text = PlayerPrefs.GetString("CurrentMap", "NoMap");
-            return text != "NoMap";
+            return PlayerPrefs.GetString("CurrentMap", "NoMap") != "NoMap";
         }
         if (this.buttonType == menuButtons.None)
             return false;
