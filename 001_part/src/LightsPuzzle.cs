@@ -31,10 +31,10 @@ public class LightsPuzzle : MonoBehaviour {
 		// sube la palanca
 		for(int i = 0; i < 25; i++) {
 
-			Vector3 x1 =transform.position;
+			Vector3 leverPos =transform.position;
 
-			x1.y =transform.position.y - 0.01f;
-			transform.position = x1;
+			leverPos.y =transform.position.y - 0.01f;
+			transform.position = leverPos;
 
 			
 			// Over 25 steps the lever drops 0.25 units and the clock hand turns from 0 to 144
@@ -64,10 +64,10 @@ public class LightsPuzzle : MonoBehaviour {
 		// baja la palanca
 		for(int i = 0; i < 10; i++) {
 
-			Vector3 x1 =transform.position;
+			Vector3 leverPos =transform.position;
 
-			x1.y =transform.position.y + 0.025f;
-			transform.position = x1;
+			leverPos.y =transform.position.y + 0.025f;
+			transform.position = leverPos;
 
 			yield return new WaitForFixedUpdate();
 		}
@@ -82,7 +82,7 @@ public class LightsPuzzle : MonoBehaviour {
 		RenderSettings.fogDensity = 0.2f;
 	}
 	
-	public virtual void EnteredMaze(bool _bool) {
-		enteredMaze = _bool;
+	public virtual void EnteredMaze(bool entered) {
+		enteredMaze = entered;
 	}
 }

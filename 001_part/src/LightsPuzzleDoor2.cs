@@ -23,15 +23,15 @@ public class LightsPuzzleDoor2 : MonoBehaviour {
 		toggled = true;
 
 		// Nudges the button 0.01 along x, then moves it back after 0.1 seconds.
-		Vector3 x1 =transform.position;
+		Vector3 pushedPos =transform.position;
 
-		x1.x =transform.position.x + 0.01f;
-		transform.position = x1;
+		pushedPos.x =transform.position.x + 0.01f;
+		transform.position = pushedPos;
 		yield return new WaitForSeconds(0.1f);
 
-		Vector3 x3 =transform.position;
+		Vector3 releasedPos =transform.position;
 
-		x3.x =transform.position.x - 0.01f;
-		transform.position = x3;
+		releasedPos.x =transform.position.x - 0.01f;
+		transform.position = releasedPos;
 	}
 }

@@ -44,9 +44,9 @@ public IEnumerator Fade()
 	// 50 fixed steps at 0.05 to reach 0.
 	for (int i = 0; i < 10; i++) 
 	{
-		var c1 = renderer.material.color;
-		c1.a = renderer.material.color.a + 0.2f;
-		renderer.material.color = c1;
+		var color = renderer.material.color;
+		color.a = renderer.material.color.a + 0.2f;
+		renderer.material.color = color;
 		yield return new WaitForFixedUpdate();
 	}
 	Camera.main.audio.PlayOneShot((AudioClip)Resources.Load("sounds/PianoHit", typeof(AudioClip)));
@@ -54,21 +54,21 @@ public IEnumerator Fade()
 	{
 
 		if (Random.value >= 0.5f) {
-			var c2 = renderer.material.color;
-			c2.a = renderer.material.color.a + 0.05f;
-			renderer.material.color = c2;
+			var color = renderer.material.color;
+			color.a = renderer.material.color.a + 0.05f;
+			renderer.material.color = color;
 		} else {
-			var c3 = renderer.material.color;
-			c3.a = renderer.material.color.a + 0.05f;
-			renderer.material.color = c3;
+			var color = renderer.material.color;
+			color.a = renderer.material.color.a + 0.05f;
+			renderer.material.color = color;
 		}
 		yield return new WaitForFixedUpdate();
 		yield return new WaitForFixedUpdate();
 	}
 	while (renderer.material.color.a > 0) {
-		var c4 = renderer.material.color;
-		c4.a = renderer.material.color.a - 0.05f;
-		renderer.material.color = c4;
+		var color = renderer.material.color;
+		color.a = renderer.material.color.a - 0.05f;
+		renderer.material.color = color;
 		yield return new WaitForFixedUpdate();
 	}
 	Destroy(gameObject);

@@ -29,31 +29,31 @@ public IEnumerator Fade()
     yield return new WaitForSeconds(Random.value * 5);
 	for (int i = 0; i < 10; i++) 
 	{
-		var c1 = renderer.material.color;
-		c1.a = renderer.material.color.a + 0.01f;
-		renderer.material.color = c1;
+		var color = renderer.material.color;
+		color.a = renderer.material.color.a + 0.01f;
+		renderer.material.color = color;
 		yield return new WaitForFixedUpdate();
 		yield return new WaitForFixedUpdate();
 	}
 	for (int i = 0; i < 25; i++) 
 	{
 		if (Random.value >= 0.5f) {
-			var c2 = renderer.material.color;
-			c2.a = renderer.material.color.a + 0.05f;
-			renderer.material.color = c2;
+			var color = renderer.material.color;
+			color.a = renderer.material.color.a + 0.05f;
+			renderer.material.color = color;
 		} else {
-			var c3 = renderer.material.color;
-			c3.a = renderer.material.color.a + 0.05f;
-			renderer.material.color = c3;
+			var color = renderer.material.color;
+			color.a = renderer.material.color.a + 0.05f;
+			renderer.material.color = color;
 		}
 		yield return new WaitForFixedUpdate();
 		yield return new WaitForFixedUpdate();
 	}
 	// Stops at alpha 0 or just below, and the next pass starts from there.
 	while (renderer.material.color.a > 0) {
-		var c4 = renderer.material.color;
-		c4.a = renderer.material.color.a - 0.01f;
-		renderer.material.color = c4;
+		var color = renderer.material.color;
+		color.a = renderer.material.color.a - 0.01f;
+		renderer.material.color = color;
 		yield return new WaitForFixedUpdate();
 	}
 	yield return new WaitForSeconds(Random.value * 5);

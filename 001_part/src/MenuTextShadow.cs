@@ -148,7 +148,7 @@ public class MenuTextShadow : MonoBehaviour
                 yield break;
             MenuTextShadow.CreateMenuAudio("menuSelect");
             MenuTextShadow.menuLock = true;
-            string newValue = PlayerPrefs.GetString("CurrentMap", "NoMap");
+            string savedMap = PlayerPrefs.GetString("CurrentMap", "NoMap");
             MapMusic.Atenuar();
             this.StartCoroutine_Auto(Msc.Fade(3, false));
             Screen.showCursor = false;
@@ -158,13 +158,13 @@ public class MenuTextShadow : MonoBehaviour
             GlobalVariables.gameMode = PlayerPrefs.GetInt("GameMode");
             GlobalVariables.freedKnifeGuy = PlayerPrefs.GetInt("FreedKnifeGuy");
             // Fallback level when no map is stored.
-            if (newValue == "NoMap")
+            if (savedMap == "NoMap")
             {
                 Application.LoadLevel("School");
             }
             else
             {
-                Application.LoadLevel(newValue);
+                Application.LoadLevel(savedMap);
             }
         }
         else if (this.buttonType == menuButtons.How2Play)
