@@ -28,7 +28,7 @@ public class MistEyes : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator RandEnd()
 	{
-		yield return new WaitForSeconds((float)5);
+		yield return new WaitForSeconds(5f);
 		for (;;)
 		{
 			if (UnityEngine.Random.value < 0.15f)
@@ -36,7 +36,7 @@ public class MistEyes : MonoBehaviour
 				StartCoroutine_Auto(Despawn());
 				break;
 			}
-			yield return new WaitForSeconds((float)3);
+			yield return new WaitForSeconds(3f);
 		}
 	}
 
@@ -46,7 +46,7 @@ public class MistEyes : MonoBehaviour
 		while (x < 11)
 		{
 			// Alpha climbs from 0.1 to 1.0 in ten steps, 2 s in all.
-			quadRef.renderer.material.color = new Color((float)1, (float)1, (float)1, x * 0.1f);
+			quadRef.renderer.material.color = new Color(1f, 1f, 1f, x * 0.1f);
 			yield return new WaitForSeconds(0.2f);
 			x++;
 		}
@@ -64,7 +64,7 @@ public class MistEyes : MonoBehaviour
 		while (x < 10)
 		{
 			Debug.Log("despa");
-			quadRef.renderer.material.color = new Color((float)1, (float)1, (float)1, 1 - x * 0.1f);
+			quadRef.renderer.material.color = new Color(1f, 1f, 1f, 1 - x * 0.1f);
 			yield return new WaitForSeconds(0.1f);
 			x++;
 		}

@@ -87,7 +87,7 @@ public class ResolutionSelector : MonoBehaviour
             if (!ResSelectorOpen)
             {
                 ResSelectorOpen = true;
-                UnityEngine.Object.Instantiate((UnityEngine.Object) ((GameObject) Resources.Load("GUI/ResSelectorBase", typeof(GameObject))), new Vector3(1f, 0f, 3f), Quaternion.identity);
+                UnityEngine.Object.Instantiate((GameObject) Resources.Load("GUI/ResSelectorBase", typeof(GameObject)), new Vector3(1f, 0f, 3f), Quaternion.identity);
             }
         }
         else
@@ -160,7 +160,7 @@ public class ResolutionSelector : MonoBehaviour
     public static void FindResolution()
     {
         bool found = false;
-        float aspectRatio = (((float) Screen.currentResolution.width) / 1f) / (((float) Screen.currentResolution.height) / 1f);
+        float aspectRatio = ((float) Screen.currentResolution.width) / ((float) Screen.currentResolution.height);
         Debug.Log(RuntimeServices.op_Addition("AspectRatio=", aspectRatio));
         for (int i = 0; i < 12; i++)
         {

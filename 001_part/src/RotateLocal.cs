@@ -56,19 +56,19 @@ public class RotateLocal : MonoBehaviour
 				if (Rotx)
 				{
 					Vector3 angles = transform.localEulerAngles;
-					angles.x = transform.localEulerAngles.x + (float)acml;
+					angles.x = transform.localEulerAngles.x + acml;
 					transform.localEulerAngles = angles;
 				}
 				if (Roty)
 				{
 					Vector3 angles = transform.localEulerAngles;
-					angles.y = transform.localEulerAngles.y + (float)acml;
+					angles.y = transform.localEulerAngles.y + acml;
 					transform.localEulerAngles = angles;
 				}
 				if (Rotz)
 				{
 					Vector3 angles = transform.localEulerAngles;
-					angles.z = transform.localEulerAngles.z + (float)acml;
+					angles.z = transform.localEulerAngles.z + acml;
 					transform.localEulerAngles = angles;
 				}
 				x++;
@@ -81,19 +81,19 @@ public class RotateLocal : MonoBehaviour
 			if (Rotx)
 			{
 				Vector3 angles = transform.localEulerAngles;
-				angles.x = transform.localEulerAngles.x + (float)speed;
+				angles.x = transform.localEulerAngles.x + speed;
 				transform.localEulerAngles = angles;
 			}
 			if (Roty)
 			{
 				Vector3 angles = transform.localEulerAngles;
-				angles.y = transform.localEulerAngles.y + (float)speed;
+				angles.y = transform.localEulerAngles.y + speed;
 				transform.localEulerAngles = angles;
 			}
 			if (Rotz)
 			{
 				Vector3 angles = transform.localEulerAngles;
-				angles.z = transform.localEulerAngles.z + (float)speed;
+				angles.z = transform.localEulerAngles.z + speed;
 				transform.localEulerAngles = angles;
 			}
 		}
