@@ -19,17 +19,15 @@ public class NGPsubMenuButtons : MonoBehaviour
 
 	public virtual void Start()
 	{
-		float num = 0.6f;
 		Color color = guiText.color;
-		color.a = num;
+		color.a = 0.6f;
 		guiText.color = color;
 		// Without a won game, NGPStart is greyed to 0.2 and this component is removed. The label
 		// stays but no longer reacts.
 		if (!GlobalVariables.WonGame() && opcion == menuButtons.NGPStart)
 		{
-			float num4 = 0.2f;
 			Color color3 = guiText.color;
-			color3.a = num4;
+			color3.a = 0.2f;
 			guiText.color = color3;
 			Object.Destroy(this);
 		}
@@ -39,9 +37,8 @@ public class NGPsubMenuButtons : MonoBehaviour
 	{
 		if (!ownLock)
 		{
-			float num = 0.9f;
 			Color color = guiText.color;
-			color.a = num;
+			color.a = 0.9f;
 			guiText.color = color;
 			MenuTextShadow.CreateMenuAudio("menuHover");
 		}
@@ -51,9 +48,8 @@ public class NGPsubMenuButtons : MonoBehaviour
 	{
 		if (!ownLock)
 		{
-			float num = 0.6f;
 			Color color = guiText.color;
-			color.a = num;
+			color.a = 0.6f;
 			guiText.color = color;
 		}
 	}
@@ -69,9 +65,8 @@ public class NGPsubMenuButtons : MonoBehaviour
 		if (opcion != menuButtons.Cancel && opcion != menuButtons.ApplyResol && opcion != menuButtons.Notes && opcion != menuButtons.Endings)
 		{
 			MenuTextShadow.CreateMenuAudio("menuSelect");
-			int a = 1;
 			Color color2 = guiText.color;
-			color2.a = a;
+			color2.a = 1f;
 			guiText.color = color2;
 			guiText.fontSize = 36;
 			// The lock is set before the three-second wait, so repeat clicks start nothing. It is
@@ -127,9 +122,8 @@ public class NGPsubMenuButtons : MonoBehaviour
 		else if (opcion == menuButtons.Notes)
 		{
 			MenuTextShadow.CreateMenuAudio("menuSelect");
-			int a2 = 1;
 			Color color4 = guiText.color;
-			color4.a = a2;
+			color4.a = 1f;
 			guiText.color = color4;
 			guiText.fontSize = 36;
 			ownLock = true;
@@ -143,9 +137,8 @@ public class NGPsubMenuButtons : MonoBehaviour
 		else if (opcion == menuButtons.Endings)
 		{
 			MenuTextShadow.CreateMenuAudio("menuSelect");
-			int a4 = 1;
 			Color color6 = guiText.color;
-			color6.a = a4;
+			color6.a = 1f;
 			guiText.color = color6;
 			guiText.fontSize = 36;
 			ownLock = true;
@@ -172,9 +165,8 @@ public class NGPsubMenuButtons : MonoBehaviour
 		// Cancel sets the parent menu option back to alpha 0.5, releases both locks and destroys
 		// controlObj[2] along with this button's parent object.
 		MenuTextShadow.CreateMenuAudio("menuCancel");
-		float a = 0.5f;
 		Color color = MenuTextShadow.menuOptionRef.guiText.color;
-		color.a = a;
+		color.a = 0.5f;
 		MenuTextShadow.menuOptionRef.guiText.color = color;
 		ownLock = false;
 		MenuTextShadow.menuLock = false;

@@ -21,8 +21,6 @@ CheckPath();
 /// </summary>
 public void CheckPath () {
 
-bool trueRef = true;
-
 if(Physics.Raycast(rayasters[0].transform.position,rayasters[0].transform.forward, out hit ,1))
 {
 previousResult = true;
@@ -35,7 +33,7 @@ for(int k = 1; k < 5; k++)
 {
 if(Physics.Raycast(rayasters[k].transform.position,rayasters[k].transform.forward, out hit ,1))
 {
-if(previousResult == trueRef)
+if(previousResult)
 hit.collider.transform.parent.parent.collider.enabled = false;
 else
 hit.collider.transform.parent.parent.collider.enabled = true;
@@ -45,7 +43,7 @@ else
 previousResult = false;
 }
 // The bridge collider is off only while the fifth ray hits.
-if(previousResult == trueRef)
+if(previousResult)
 bridgeColliderRef.collider.enabled = false;
 else
 bridgeColliderRef.collider.enabled = true;

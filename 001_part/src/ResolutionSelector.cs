@@ -105,16 +105,14 @@ public class ResolutionSelector : MonoBehaviour
     {
         if (!this.isOption)
         {
-            float amt = 1f;
             Color color = base.guiTexture.color;
-            color.a = amt;
+            color.a = 1f;
             base.guiTexture.color = color;
         }
         else
         {
-            int amt = 1;
             Color color = base.guiText.color;
-            color.a = (float) amt;
+            color.a = 1f;
             base.guiText.color = color;
         }
     }
@@ -123,16 +121,14 @@ public class ResolutionSelector : MonoBehaviour
     {
         if (!this.isOption)
         {
-            float amt = 0.5f;
             Color color = base.guiTexture.color;
-            color.a = amt;
+            color.a = 0.5f;
             base.guiTexture.color = color;
         }
         else
         {
-            float amt = 0.5f;
             Color color = base.guiText.color;
-            color.a = amt;
+            color.a = 0.5f;
             base.guiText.color = color;
         }
     }
@@ -146,9 +142,8 @@ public class ResolutionSelector : MonoBehaviour
         }
         if (this.isOption)
         {
-            float amt = 0.5f;
             Color color = base.guiText.color;
-            color.a = amt;
+            color.a = 0.5f;
             base.guiText.color = color;
         }
     }

@@ -35,27 +35,23 @@ public class RotaRoomsButtom : MonoBehaviour {
 			Camera.main.audio.PlayOneShot((AudioClip)Resources.Load("sounds/ElevatorButton",typeof(AudioClip)));
 			// Turns the solid room and its panel by the same 5 degrees so the two stay at the same
 			// angle.
-			float Yy1=RoomsSolid[currentRoom].transform.localEulerAngles.y+5;
 			Vector3 newAngle1= RoomsSolid[currentRoom].transform.localEulerAngles;
-			newAngle1.y=Yy1;
+			newAngle1.y=RoomsSolid[currentRoom].transform.localEulerAngles.y+5;
 			RoomsSolid[currentRoom].transform.localEulerAngles=newAngle1;
 			
-			float Yy2=RoomsRef[currentRoom].transform.localEulerAngles.y+5;
 			Vector3 newAngle2= RoomsRef[currentRoom].transform.localEulerAngles;
-			newAngle2.y=Yy2;
+			newAngle2.y=RoomsRef[currentRoom].transform.localEulerAngles.y+5;
 			RoomsRef[currentRoom].transform.localEulerAngles=newAngle2;
 		break;
 		
 		case RotaRooms.ToLeft:
 			Camera.main.audio.PlayOneShot((AudioClip)Resources.Load("sounds/ElevatorButton",typeof(AudioClip)));
-			float Yy3=RoomsSolid[currentRoom].transform.localEulerAngles.y-5;
 			Vector3 newAngle3= RoomsSolid[currentRoom].transform.localEulerAngles;
-			newAngle3.y=Yy3;
+			newAngle3.y=RoomsSolid[currentRoom].transform.localEulerAngles.y-5;
 			RoomsSolid[currentRoom].transform.localEulerAngles=newAngle3;
 			
-			float Yy4=RoomsRef[currentRoom].transform.localEulerAngles.y-5;
 			Vector3 newAngle4= RoomsRef[currentRoom].transform.localEulerAngles;
-			newAngle4.y=Yy4;
+			newAngle4.y=RoomsRef[currentRoom].transform.localEulerAngles.y-5;
 			RoomsRef[currentRoom].transform.localEulerAngles=newAngle4;
 		break;
 		}
@@ -110,14 +106,12 @@ public class RotaRoomsButtom : MonoBehaviour {
 				// 360; 0.5 gives 36*5 = 180. The 5 degree grid matches the button step.
 				int angle=(int)(Mathf.Floor(Random.value * 72) * 5);
 				
-				float Yy2=RoomsSolid[i+1].transform.localEulerAngles.y+angle;
 				Vector3 newAngle2= RoomsSolid[i+1].transform.localEulerAngles;
-				newAngle2.y=Yy2;
+				newAngle2.y=RoomsSolid[i+1].transform.localEulerAngles.y+angle;
 				RoomsSolid[i+1].transform.localEulerAngles=newAngle2;
 				
-				float Yy1=RoomsRef[i+1].transform.localEulerAngles.y+angle;
 				Vector3 newAngle1= RoomsRef[i+1].transform.localEulerAngles;
-				newAngle1.y=Yy1;
+				newAngle1.y=RoomsRef[i+1].transform.localEulerAngles.y+angle;
 				RoomsRef[i+1].transform.localEulerAngles=newAngle1;
 		
 			}
