@@ -26,9 +26,9 @@ public class NGPsubMenuButtons : MonoBehaviour
 		// stays but no longer reacts.
 		if (!GlobalVariables.WonGame() && opcion == menuButtons.NGPStart)
 		{
-			Color color3 = guiText.color;
-			color3.a = 0.2f;
-			guiText.color = color3;
+			Color greyColor = guiText.color;
+			greyColor.a = 0.2f;
+			guiText.color = greyColor;
 			Object.Destroy(this);
 		}
 	}
@@ -65,9 +65,9 @@ public class NGPsubMenuButtons : MonoBehaviour
 		if (opcion != menuButtons.Cancel && opcion != menuButtons.ApplyResol && opcion != menuButtons.Notes && opcion != menuButtons.Endings)
 		{
 			MenuTextShadow.CreateMenuAudio("menuSelect");
-			Color color2 = guiText.color;
-			color2.a = 1f;
-			guiText.color = color2;
+			Color color = guiText.color;
+			color.a = 1f;
+			guiText.color = color;
 			guiText.fontSize = 36;
 			// The lock is set before the three-second wait, so repeat clicks start nothing. It is
 			// cleared just before the load because the static survives it.
@@ -122,9 +122,9 @@ public class NGPsubMenuButtons : MonoBehaviour
 		else if (opcion == menuButtons.Notes)
 		{
 			MenuTextShadow.CreateMenuAudio("menuSelect");
-			Color color4 = guiText.color;
-			color4.a = 1f;
-			guiText.color = color4;
+			Color color = guiText.color;
+			color.a = 1f;
+			guiText.color = color;
 			guiText.fontSize = 36;
 			ownLock = true;
 			Debug.Log("MenuNotes");
@@ -137,9 +137,9 @@ public class NGPsubMenuButtons : MonoBehaviour
 		else if (opcion == menuButtons.Endings)
 		{
 			MenuTextShadow.CreateMenuAudio("menuSelect");
-			Color color6 = guiText.color;
-			color6.a = 1f;
-			guiText.color = color6;
+			Color color = guiText.color;
+			color.a = 1f;
+			guiText.color = color;
 			guiText.fontSize = 36;
 			ownLock = true;
 			Debug.Log("Endings");

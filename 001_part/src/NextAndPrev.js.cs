@@ -8,10 +8,10 @@ public class NextAndPrev : MonoBehaviour
 	public virtual void Start()
 	{
 		// Expects at least three entries from ReturnLocalList and three labels in maps.
-		var ch = GoToMap.ReturnLocalList();
-		maps[0].guiText.text = ch[0];
-		maps[1].guiText.text = ch[1];
-		maps[2].guiText.text = ch[2];
+		var mapNames = GoToMap.ReturnLocalList();
+		maps[0].guiText.text = mapNames[0];
+		maps[1].guiText.text = mapNames[1];
+		maps[2].guiText.text = mapNames[2];
 	}
 	
 	public virtual void OnMouseEnter()
@@ -29,9 +29,9 @@ public class NextAndPrev : MonoBehaviour
 		// add is the step handed to SetupIndex; the three labels are then refilled from the new
 		// list.
 		GoToMap.SetupIndex(add);
-		var ch = GoToMap.ReturnLocalList();
-		maps[0].guiText.text = ch[0];
-		maps[1].guiText.text = ch[1];
-		maps[2].guiText.text = ch[2];
+		var mapNames = GoToMap.ReturnLocalList();
+		maps[0].guiText.text = mapNames[0];
+		maps[1].guiText.text = mapNames[1];
+		maps[2].guiText.text = mapNames[2];
 	}
 }

@@ -71,8 +71,8 @@ public class NoteNavButton : MonoBehaviour {
 	/// True makes this the next button, stepping +1. False makes it the previous button, stepping
 	/// -1.
 	/// </summary>
-	public virtual void Config(bool @bool) {
-		this.nextOrPrev = @bool;
+	public virtual void Config(bool isNext) {
+		this.nextOrPrev = isNext;
 	}
 	
 	// Update is called once per frame

@@ -8,16 +8,16 @@ public class PlayerFootStep : MonoBehaviour
 	{
 		// A 2-unit ray is cast straight down from the parent. If it hits nothing, no step sound
 		// plays.
-		if(Physics.Raycast(transform.parent.position,transform.parent.up*-1,out ray,2)){
+		if(Physics.Raycast(transform.parent.position,transform.parent.up*-1,out hit,2)){
 			// The surface is told apart by comparing the hit renderer's main texture against
 			// "Rejilla" and "metal". A hit without a renderer plays nothing.
-			if(ray.collider.gameObject.renderer != null && (ray.collider.gameObject.renderer.material.mainTexture == (Texture2D)Resources.Load ("Rejilla", typeof(Texture2D)) || ray.collider.gameObject.renderer.material.mainTexture == (Texture2D)Resources.Load ("metal", typeof(Texture2D) ))){
+			if(hit.collider.gameObject.renderer != null && (hit.collider.gameObject.renderer.material.mainTexture == (Texture2D)Resources.Load ("Rejilla", typeof(Texture2D)) || hit.collider.gameObject.renderer.material.mainTexture == (Texture2D)Resources.Load ("metal", typeof(Texture2D) ))){
 				// Metal steps pitch between 0.9 and 1.1.
 				transform.parent.audio.pitch = UnityEngine.Random.value * 0.2f + 0.9f;
 				transform.parent.audio.PlayOneShot((AudioClip)Resources.Load("sounds/Foot-metal"));
 			}
-			else if(ray.collider.gameObject.renderer != null){
-				if(ray.collider.gameObject.tag != "water"){
+			else if(hit.collider.gameObject.renderer != null){
+				if(hit.collider.gameObject.tag != "water"){
 					// Concrete and water steps pitch lower, between 0.5 and 0.9.
 					transform.parent.audio.pitch = UnityEngine.Random.value * 0.4f + 0.5f;
 					transform.parent.audio.PlayOneShot((AudioClip)Resources.Load("sounds/Foot-Concrete"));
@@ -31,5 +31,5 @@ public class PlayerFootStep : MonoBehaviour
 		}
 	}
 	
-	private RaycastHit ray;
+	private RaycastHit hit;
 }
