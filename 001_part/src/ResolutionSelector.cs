@@ -191,8 +191,8 @@ public class ResolutionSelector : MonoBehaviour
         Resolutions[3, 1] = 720;
         Resolutions[4, 0] = 1280;
         Resolutions[4, 1] = 768;
-        Resolutions[5, 0] = 0x500;
-        Resolutions[5, 1] = 0x400;
+        Resolutions[5, 0] = 1280;
+        Resolutions[5, 1] = 1024;
         Resolutions[6, 0] = 1360;
         Resolutions[6, 1] = 768;
         Resolutions[7, 0] = 1366;
@@ -201,10 +201,10 @@ public class ResolutionSelector : MonoBehaviour
         Resolutions[8, 1] = 900;
         Resolutions[9, 0] = 1440;
         Resolutions[9, 1] = 960;
-        Resolutions[10, 0] = 0x640;
+        Resolutions[10, 0] = 1600;
         Resolutions[10, 1] = 900;
         Resolutions[11, 0] = 1920;
-        Resolutions[11, 1] = 0x438;
+        Resolutions[11, 1] = 1080;
         Debug.Log("se cargaron las resoluciones");
     }
 }
