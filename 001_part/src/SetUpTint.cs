@@ -27,15 +27,15 @@ public class SetUpTint : MonoBehaviour
 
 	public virtual void CreateTint()
 	{
-		string t2 = SaveTintPref.TintLoad();
-		GameObject obj1 = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("COLOR-TINT", typeof(GameObject)), Vector3.zero, Quaternion.identity);
+		string savedTint = SaveTintPref.TintLoad();
+		GameObject tint = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("COLOR-TINT", typeof(GameObject)), Vector3.zero, Quaternion.identity);
 		// Parented to the main camera 0.15 units ahead with zero local rotation, so the quad
 		// covers the view and moves with it.
-		obj1.transform.parent = Camera.main.transform;
-		obj1.transform.localPosition = new Vector3((float)0, (float)0, 0.15f);
-		obj1.transform.localEulerAngles = Vector3.zero;
+		tint.transform.parent = Camera.main.transform;
+		tint.transform.localPosition = new Vector3(0f, 0f, 0.15f);
+		tint.transform.localEulerAngles = Vector3.zero;
 		// The saved tint names its texture; with none saved the first tint is used.
-		obj1.renderer.material.mainTexture = (Texture2D)Resources.Load("ColorTintCamera/" + (t2 == "none" ? "tint1" : t2), typeof(Texture2D));
+		tint.renderer.material.mainTexture = (Texture2D)Resources.Load("ColorTintCamera/" + (savedTint == "none" ? "tint1" : savedTint), typeof(Texture2D));
 	}
 
 	public virtual void Main()
