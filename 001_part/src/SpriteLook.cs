@@ -18,22 +18,22 @@ public class SpriteLook : MonoBehaviour {
 	public virtual void LateUpdate () {
 		if(!tipoGui) {
 			// rota el eje x a 0
-			Vector3 temp3 =transform.rotation.eulerAngles;
+			Vector3 anglesNoX =transform.rotation.eulerAngles;
 
-			temp3.x = 0;
-			Quaternion temp = transform.rotation;
+			anglesNoX.x = 0;
+			Quaternion rotationNoX = transform.rotation;
 
-			temp.eulerAngles = temp3;
-			transform.rotation = temp;
+			rotationNoX.eulerAngles = anglesNoX;
+			transform.rotation = rotationNoX;
 			// rota el eje z a 0
 			
-			Quaternion temp2 =transform.rotation;
+			Quaternion rotationNoZ =transform.rotation;
 
-			Vector3 temp4 = temp2.eulerAngles;
+			Vector3 anglesNoZ = rotationNoZ.eulerAngles;
 
-			temp4.z = 0;
-			temp2.eulerAngles= temp4;
-			transform.rotation= temp2;
+			anglesNoZ.z = 0;
+			rotationNoZ.eulerAngles= anglesNoZ;
+			transform.rotation= rotationNoZ;
 		}
 	}
 }
