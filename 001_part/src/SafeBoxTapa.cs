@@ -11,9 +11,8 @@ public class SafeBoxTapa : MonoBehaviour {
 	public virtual IEnumerator Open () {
 		audio.PlayOneShot((AudioClip)Resources.Load("sounds/DoorUnlock",typeof(AudioClip)));
 		for(int i=0; i<40;i++) {
-			float aux=transform.localEulerAngles.y+3f;
 			Vector3 newAngle= transform.localEulerAngles;
-			newAngle.y=aux;
+			newAngle.y=transform.localEulerAngles.y+3f;
 			transform.localEulerAngles=newAngle;
 			yield return new WaitForFixedUpdate();
 		}

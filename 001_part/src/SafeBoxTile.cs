@@ -47,9 +47,8 @@ public class SafeBoxTile : MonoBehaviour {
 			// 8 steps of 0.02 cover 0.16, less than the roughly 0.177 cell spacing. The snap to
 			// Tile2Position afterwards places the tile exactly.
 			for(i=0; i<8;i++) {
-				float aux=transform.localPosition.y+0.02f;
 				Vector3 newPosition= transform.localPosition;
-				newPosition.y=aux;
+				newPosition.y=transform.localPosition.y+0.02f;
 				transform.localPosition=newPosition;
 				yield return new WaitForFixedUpdate();
 			}
@@ -61,9 +60,8 @@ public class SafeBoxTile : MonoBehaviour {
 			SafeBox.tileValue[id]=0;
 			id+=1;
 			for(i=0; i<8;i++) {
-				float aux=transform.localPosition.z+0.02f;
 				Vector3 newPosition= transform.localPosition;
-				newPosition.z=aux;
+				newPosition.z=transform.localPosition.z+0.02f;
 				transform.localPosition=newPosition;
 				yield return new WaitForFixedUpdate();
 			}
@@ -75,9 +73,8 @@ public class SafeBoxTile : MonoBehaviour {
 			SafeBox.tileValue[id]=0;
 			id-=1;
 			for(i=0; i<8;i++) {
-				float aux=transform.localPosition.z-0.02f;
 				Vector3 newPosition= transform.localPosition;
-				newPosition.z=aux;
+				newPosition.z=transform.localPosition.z-0.02f;
 				transform.localPosition=newPosition;
 				yield return new WaitForFixedUpdate();
 			}
@@ -89,9 +86,8 @@ public class SafeBoxTile : MonoBehaviour {
 			SafeBox.tileValue[id]=0;
 			id+=3;
 			for(i=0; i<8;i++) {
-				float aux=transform.localPosition.y-0.02f;
 				Vector3 newPosition= transform.localPosition;
-				newPosition.y=aux;
+				newPosition.y=transform.localPosition.y-0.02f;
 				transform.localPosition=newPosition;
 				yield return new WaitForFixedUpdate();
 			}

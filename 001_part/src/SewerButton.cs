@@ -34,17 +34,15 @@ public class SewerButton : MonoBehaviour {
 			transform.parent.BroadcastMessage("RotateColumnas",numero);
 		}
 		
-		float aux=transform.localPosition.y-0.03f;
 		Vector3 newPosition= transform.localPosition;
-		newPosition.y=aux;
+		newPosition.y=transform.localPosition.y-0.03f;
 		transform.localPosition=newPosition;
 		
 		// The button stays pressed and locked for 0.5 s before it rises and unlocks.
 		yield return new WaitForSeconds(0.5f);
 		
-		float aux2=transform.localPosition.y+0.03f;
 		Vector3 newPosition2= transform.localPosition;
-		newPosition2.y=aux2;
+		newPosition2.y=transform.localPosition.y+0.03f;
 		transform.localPosition=newPosition2;
 		@lock=false;
 		}

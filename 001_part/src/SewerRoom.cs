@@ -23,14 +23,12 @@ public class SewerRoom : MonoBehaviour {
 				// Solid rooms turn around the world Y axis and the others around their local Y
 				// axis.
 				if(!isSolidRoom) {
-					float aux=transform.localEulerAngles.y+9;
 					Vector3 newAngle= transform.localEulerAngles;
-					newAngle.y=aux;
+					newAngle.y=transform.localEulerAngles.y+9;
 					transform.localEulerAngles=newAngle;
 				} else {
-					float aux=transform.eulerAngles.y+9;
 					Vector3 newAngle= transform.eulerAngles;
-					newAngle.y=aux;
+					newAngle.y=transform.eulerAngles.y+9;
 					transform.eulerAngles=newAngle;
 				}
 				
@@ -46,14 +44,12 @@ public class SewerRoom : MonoBehaviour {
 			for(int i=0; i<10; i++) {
 				yield return new WaitForFixedUpdate();
 				if(!isSolidRoom) {
-					float aux=transform.localEulerAngles.y+9;
 					Vector3 newAngle= transform.localEulerAngles;
-					newAngle.y=aux;
+					newAngle.y=transform.localEulerAngles.y+9;
 					transform.localEulerAngles=newAngle;
 				} else {
-					float aux=transform.eulerAngles.y+9;
 					Vector3 newAngle= transform.eulerAngles;
-					newAngle.y=aux;
+					newAngle.y=transform.eulerAngles.y+9;
 					transform.eulerAngles=newAngle;
 				}
 				
