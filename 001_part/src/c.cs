@@ -25,7 +25,7 @@ public class c : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Sec()
 	{
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1f);
 		Menus.Say(new string[]
 		{
 			TextList.GetText(41)
@@ -39,18 +39,18 @@ public class c : MonoBehaviour
 			yield return new WaitForSeconds(0.4f);
 			x++;
 		}
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1f);
 		Menus.Say(new string[]
 		{
 			TextList.GetText(42)
 		});
-		yield return new WaitForSeconds((float)3);
+		yield return new WaitForSeconds(3f);
 		// Pitch goes back to 1 so the door sounds play unshifted after the random steps.
-		stepSource.audio.pitch = (float)1;
+		stepSource.audio.pitch = 1f;
 		stepSource.audio.PlayOneShot((AudioClip)Resources.Load("sounds/DoorOpen"));
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1f);
 		stepSource.audio.PlayOneShot((AudioClip)Resources.Load("sounds/DoorClose"));
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1f);
 		// Checkpoint, inventory and notes are all saved before LoadLevel replaces this scene.
 		PlayerPrefs.SetInt("CheckpointNumber", 0);
 		Menus.SaveInventory();
