@@ -29,10 +29,9 @@ void Start () {
 			redScreenRef.transform.position = new Vector3(0.5f, 0.5f, 1);
 			redScreenRef.AddComponent(typeof(GUITexture));
 				redScreenRef.guiTexture.texture = redTexture;
-				float overlay1 = 0.6f;
-				Color setColor11 = (redScreenRef.guiTexture.color);
-					setColor11.a = overlay1;
-				redScreenRef.guiTexture.color = setColor11;
+				Color color = (redScreenRef.guiTexture.color);
+					color.a = 0.6f;
+				redScreenRef.guiTexture.color = color;
 			redScreenRef.AddComponent(typeof(FitGUIOnScreen));
 		//load hand obj
 		

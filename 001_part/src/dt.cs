@@ -28,11 +28,9 @@ public class dt : MonoBehaviour
 
 	public virtual void Start() 
 	{
-		bool b = true;
-
 		// Translator text takes priority over the language setting. Any language code not listed
 		// leaves the slots null, and string concatenation renders a null slot as empty text.
-		if(TRANSLATOR.translatorMode == b)
+		if(TRANSLATOR.translatorMode)
 		{
 			SetupTRANS();
 		}
@@ -296,11 +294,9 @@ public class dt : MonoBehaviour
 			// 3350 takes 1675 moves of 2 pixels, which is 3350 fixed steps.
 			yield return new WaitForFixedUpdate();
 			yield return new WaitForFixedUpdate();
-			Vector2 a = guiText.pixelOffset;
-			float b = 0;
-			b = guiText.pixelOffset.y + 2;
-			a.y = b;
-			guiText.pixelOffset = a;
+			Vector2 offset = guiText.pixelOffset;
+			offset.y = guiText.pixelOffset.y + 2;
+			guiText.pixelOffset = offset;
 		}
 		// Keeps the last lines on screen before End starts.
 		yield return new WaitForSeconds(5);

@@ -20,26 +20,20 @@ public class gf : MonoBehaviour{
 	/// </summary>
 	public virtual void  Start (){
 		var   color = guiTexture.color;
-		float f1 = 0.35f;
-		var f2 = f1;
-		color.a = f2;
+		color.a = 0.35f;
 		guiTexture.color = color;
 		@lock = false;
 	}
 	
 	public virtual void  OnMouseEnter (){
 		var   color = guiTexture.color;
-		float f1 = 0.5f;
-		var f2 = f1;
-		color.a = f2;
+		color.a = 0.5f;
 		guiTexture.color = color;
 	}
 	
 	public virtual void  OnMouseExit (){
 		var   color = guiTexture.color;
-		float f1 = 0.35f;
-		var f2 = f1;
-		color.a = f2;
+		color.a = 0.35f;
 		guiTexture.color = color;
 	}
 	

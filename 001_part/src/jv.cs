@@ -16,14 +16,8 @@ public class jv : MonoBehaviour
 	/// </summary>
 	public virtual void Activate()
 	{
-		Component[] componentsInChildren = this.gameObject.GetComponentsInChildren(typeof(MeshRenderer));
-		MeshRenderer meshRenderer;
-		int num = 0;
-		Component[] array = componentsInChildren;
-		for (int length = array.Length; num < length; num++) {
-			meshRenderer = (MeshRenderer)array[num];
-			Renderer renderer = meshRenderer;
-			renderer.material = this.elmat;
+		foreach (MeshRenderer meshRenderer in this.gameObject.GetComponentsInChildren(typeof(MeshRenderer))) {
+			meshRenderer.material = this.elmat;
 		}
 		UnityEngine.Object.Instantiate(
 			(GameObject)Resources.Load("Objects/ItemRemote", typeof(GameObject)),
