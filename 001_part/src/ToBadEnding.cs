@@ -19,9 +19,9 @@ public class ToBadEnding : MonoBehaviour {
 	
 	public virtual void MovePlayer() {
 		// Moves the camera's parent, so the main camera must have a parent transform.
-		Vector3 x1 =Camera.main.transform.parent.position;
+		Vector3 pos =Camera.main.transform.parent.position;
 
-		x1.x = Camera.main.transform.parent.position.x - 5;
-		Camera.main.transform.parent.position = x1;
+		pos.x = Camera.main.transform.parent.position.x - 5;
+		Camera.main.transform.parent.position = pos;
 	}
 }

@@ -19,10 +19,10 @@ public class ToiletFall : MonoBehaviour {
 		for(int i = 0; i < cuantasVeces; i++) {
 			yield return new WaitForFixedUpdate();
 
-			Vector3 x6 =reference.transform.position;
+			Vector3 pos =reference.transform.position;
 
-			x6.y =reference.transform.position.y + amt;
-			reference.transform.position = x6;
+			pos.y =reference.transform.position.y + amt;
+			reference.transform.position = pos;
 		}
 		Destroy(gameObject);
 	}

@@ -8,10 +8,10 @@ public class Turbinas : MonoBehaviour {
 	public virtual void FixedUpdate() {
 		if(!stop) {
 
-			Vector3 x1 =transform.localEulerAngles;
+			Vector3 angles =transform.localEulerAngles;
 
-			x1.y =transform.localEulerAngles.y + 25;
-			transform.localEulerAngles = x1;
+			angles.y =transform.localEulerAngles.y + 25;
+			transform.localEulerAngles = angles;
 		}
 	}
 	

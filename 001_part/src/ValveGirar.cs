@@ -23,10 +23,10 @@ public class ValveGirar : MonoBehaviour {
 		for(int i = 0; i < 120; i++) {
 			yield return new WaitForFixedUpdate();
 
-			Vector3 x1 =transform.localEulerAngles;
+			Vector3 angles =transform.localEulerAngles;
 
-			x1.x =transform.localEulerAngles.x + 3;
-			transform.localEulerAngles = x1;
+			angles.x =transform.localEulerAngles.x + 3;
+			transform.localEulerAngles = angles;
 		}
 	}
 	
@@ -36,10 +36,10 @@ public class ValveGirar : MonoBehaviour {
 		for(int i = 0; i < 120; i++) {
 			yield return new WaitForFixedUpdate();
 
-			Vector3 x9 =bridgeObj.transform.position;
+			Vector3 pos =bridgeObj.transform.position;
 
-			x9.y =bridgeObj.transform.position.y + 0.05f;
-			bridgeObj.transform.position = x9;
+			pos.y =bridgeObj.transform.position.y + 0.05f;
+			bridgeObj.transform.position = pos;
 		}
 		Destroy(barricadeObj.gameObject);
 	}

@@ -19,11 +19,11 @@ public class ValvePut : MonoBehaviour {// los dos 'huecos' del lavamanos
 			break;
 		case 17:
 			Menus.Say(new string[] { TextList.GetText(62) });
-			Vector3 x3 =valveObj.transform.position;
+			Vector3 pos =valveObj.transform.position;
 
 			// Raises the valve 5 units, then removes item 17 and destroys this hole.
-			x3.y =valveObj.transform.position.y + 5;
-			valveObj.transform.position = x3;
+			pos.y =valveObj.transform.position.y + 5;
+			valveObj.transform.position = pos;
 			Menus.RemoveItem(17);
 			Destroy(gameObject);
 			break;

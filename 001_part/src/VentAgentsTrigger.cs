@@ -31,12 +31,12 @@ public class VentAgentsTrigger : MonoBehaviour {
                 audio.PlayOneShot(soundOnTrigger);
             if (destroyAfter) {
 
-                Vector3 x1 =transform.position;
+                Vector3 pos =transform.position;
 
                 // Moving it down instead of destroying it keeps this object alive, so CoolDown can
                 // still clear the flag.
-                x1.y =transform.position.y - 100;
-                transform.position = x1;
+                pos.y =transform.position.y - 100;
+                transform.position = pos;
             }
         }
     }

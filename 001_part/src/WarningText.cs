@@ -41,9 +41,9 @@ public class WarningText : MonoBehaviour {
 		// 40 steps of 0.025 raise alpha by 1.0 in total.
 		for (int i=0; i<40;i++){
 			yield return new WaitForFixedUpdate();
-			float c=guiText.color.a + 0.025f;
+			float alpha=guiText.color.a + 0.025f;
 			Color col=guiText.color;
-			col.a=c;
+			col.a=alpha;
 			guiText.color=col;
 		}
 		if (!isShadow){
@@ -53,18 +53,18 @@ public class WarningText : MonoBehaviour {
 				for (int i=0; i<7;i++){
 					yield return new WaitForFixedUpdate();
 					yield return new WaitForFixedUpdate();
-					float f=guiText.color.a-0.05f;
+					float alpha=guiText.color.a-0.05f;
 					Color col=guiText.color;
-					col.a=f;
+					col.a=alpha;
 					guiText.color=col;
 				}
 				yield return new WaitForFixedUpdate();
 				for (int i=0; i<7;i++){
 					yield return new WaitForFixedUpdate();
 					yield return new WaitForFixedUpdate();
-					float f=guiText.color.a+0.05f;
+					float alpha=guiText.color.a+0.05f;
 					Color col=guiText.color;
-					col.a=f;
+					col.a=alpha;
 					guiText.color=col;
 				}
 				yield return new WaitForFixedUpdate();

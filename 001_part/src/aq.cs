@@ -65,10 +65,10 @@ IEnumerator AnimRedGUI() {
 	int incX = 0;
 	// 130 steps of 0.0025 take alpha from 0.6 to 0.275, one step every three fixed updates.
 	while (incX < 130) {
-		float overlay1 = redScreenRef.guiTexture.color.a - 0.0025f;
-				Color setColor11 = (redScreenRef.guiTexture.color);
-					setColor11.a = overlay1;
-				redScreenRef.guiTexture.color = setColor11;
+		float alpha = redScreenRef.guiTexture.color.a - 0.0025f;
+				Color color = (redScreenRef.guiTexture.color);
+					color.a = alpha;
+				redScreenRef.guiTexture.color = color;
 		
 		yield return new WaitForFixedUpdate();
 		yield return new WaitForFixedUpdate();
@@ -215,10 +215,10 @@ IEnumerator AnimHand () {
 	// This loop and AnimRedGUI both subtract from the current alpha and can overlap. Together they
 	// remove 0.65 from 0.6, so the overlay ends fully clear.
 	while (incX < 130) {
-		float overlay1 = redScreenRef.guiTexture.color.a - 0.0025f;
-				Color setColor11 = (redScreenRef.guiTexture.color);
-					setColor11.a = overlay1;
-				redScreenRef.guiTexture.color = setColor11;
+		float alpha = redScreenRef.guiTexture.color.a - 0.0025f;
+				Color color = (redScreenRef.guiTexture.color);
+					color.a = alpha;
+				redScreenRef.guiTexture.color = color;
 		
 		yield return new WaitForFixedUpdate();
 		incX++;

@@ -36,21 +36,21 @@ public class dt : MonoBehaviour
 		}
 		else
 		{
-			string a = GlobalVariables.lang;
+			string lang = GlobalVariables.lang;
 
-			if(a == "en")
+			if(lang == "en")
 			{           
 				SetupEnglish();
 			}
-			else if(a == "tk")
+			else if(lang == "tk")
 			{
 				SetupTurkish();
 			}
-			else if(a == "es")
+			else if(lang == "es")
 			{           
 				SetupSpanish();
 			}
-			else if(a == "pl")
+			else if(lang == "pl")
 			{
 				SetupPolish();
 			}

@@ -15,10 +15,10 @@ public class extraEndAnim : MonoBehaviour {
 		// full opacity.
 		while( i < 50) {
 
-			Color x1 =this.guiTexture.color;
+			Color color =this.guiTexture.color;
 
-			x1.a =i*0.01f;
-			this.guiTexture.color = x1;
+			color.a =i*0.01f;
+			this.guiTexture.color = color;
 			yield return new WaitForFixedUpdate();
 			i++;
 		}

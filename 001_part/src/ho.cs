@@ -26,9 +26,9 @@ public class ho : MonoBehaviour
         {
             yield return new WaitForFixedUpdate();
             float amt = base.guiText.color.a + 0.025f;
-            Color color2 = base.guiText.color;
-            color2.a = amt;
-            base.guiText.color = color2;
+            Color color = base.guiText.color;
+            color.a = amt;
+            base.guiText.color = color;
             j++;
         }
         if (!this.isShadow)
@@ -41,9 +41,9 @@ public class ho : MonoBehaviour
                     yield return new WaitForFixedUpdate();
                     yield return new WaitForFixedUpdate();
                     float amt = base.guiText.color.a - 0.05f;
-                    Color color3 = base.guiText.color;
-                    color3.a = amt;
-                    base.guiText.color = color3;
+                    Color color = base.guiText.color;
+                    color.a = amt;
+                    base.guiText.color = color;
                     i++;
                 }
                 yield return new WaitForFixedUpdate();
@@ -53,9 +53,9 @@ public class ho : MonoBehaviour
                     yield return new WaitForFixedUpdate();
                     yield return new WaitForFixedUpdate();
                     float amt = base.guiText.color.a + 0.05f;
-                    Color color4 = base.guiText.color;
-                    color4.a = amt;
-                    base.guiText.color = color4;
+                    Color color = base.guiText.color;
+                    color.a = amt;
+                    base.guiText.color = color;
                     i++;
                 }
                 yield return new WaitForFixedUpdate();
@@ -72,9 +72,9 @@ public class ho : MonoBehaviour
         // description.
         if (TRANSLATOR.translatorMode)
         {
-            string[] filts = TRANSLATOR.Load_Warning_Text();
-            warTitle = filts[0];
-            warDescr = filts[1];
+            string[] texts = TRANSLATOR.Load_Warning_Text();
+            warTitle = texts[0];
+            warDescr = texts[1];
             return RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("<i>", warTitle), "</i>.\n\n"), warDescr);
         }
         // A code other than these four leaves the title and description null.

@@ -52,7 +52,7 @@ public class tv : MonoBehaviour
 	/// Sent by tvremote. Presses are collected in tempChannel and the third one commits them, so
 	/// presses 9, 2, 5 give actualChannel {9,2,5}. Presses are ignored while the TV is off.
 	/// </summary>
-	public virtual IEnumerator ChangeChannel (int num) 
+	public virtual IEnumerator ChangeChannel (int digit) 
 	{
 		if(isOn)
 		{
@@ -60,15 +60,15 @@ public class tv : MonoBehaviour
 			cancelDelay = 30f;
 			if(clickedTimes == 0)
 			{
-				tempChannel[0] = num;
+				tempChannel[0] = digit;
 			}
 			else if(clickedTimes == 1)
 			{
-				tempChannel[1] = num;
+				tempChannel[1] = digit;
 			}
 			else if(clickedTimes == 2)
 			{
-				tempChannel[2] = num;
+				tempChannel[2] = digit;
 				// The array itself is handed over, so tempChannel gets a fresh one; otherwise
 				// later presses would change actualChannel.
 				actualChannel = tempChannel;
