@@ -8,10 +8,10 @@ public class Counter : MonoBehaviour {
 public static int count;
 // Use this for initialization
 void Start () {
-	StartCoroutine((lala()));
+	StartCoroutine((CountSeconds()));
 }
 
-public static IEnumerator lala () {
+public static IEnumerator CountSeconds () {
 	while (true) {
 		yield return new WaitForSeconds(1);
 		count = count + 1;

@@ -18,10 +18,10 @@ public class DestIfGEnd : MonoBehaviour
 
 	public virtual void Start() 
 	{
-		StartCoroutine_Auto(Lala());
+		StartCoroutine_Auto(CheckEndings());
 	}
 
-	public virtual IEnumerator Lala() 
+	public virtual IEnumerator CheckEndings() 
 	{
 		// Waits before reading Menus.unlockables, which is read only after this delay.
 		yield return new WaitForSeconds(delay);

@@ -12,7 +12,7 @@ public class LangVarStatus : MonoBehaviour
 		textRef.transform.position = new Vector3(0.1f,0.9f,1000f);
 		textRef.AddComponent(typeof(GUIText));
 		textRef.guiText.text = GlobalVariables.lang;
-		StartCoroutine(ulala());
+		StartCoroutine(RefreshLabel());
 		
 	}
 	
@@ -21,7 +21,7 @@ public class LangVarStatus : MonoBehaviour
 	/// Re-reads GlobalVariables.lang every two seconds, so a language change made elsewhere shows
 	/// up on this label.
 	/// </summary>
-	public virtual IEnumerator ulala()
+	public virtual IEnumerator RefreshLabel()
 	{
 		for(;;){
 yield return new WaitForSeconds(2);

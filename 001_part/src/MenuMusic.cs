@@ -10,10 +10,10 @@ public class MenuMusic : MonoBehaviour
 
 	public virtual void Start()
 	{
-		StartCoroutine_Auto(Tata());
+		StartCoroutine_Auto(SetPitch());
 	}
 
-	public virtual IEnumerator Tata()
+	public virtual IEnumerator SetPitch()
 	{
 		yield return new WaitForFixedUpdate();
 		// The pitch drops to 0.75 when any of flags 41, 43, 45 or 42 is set. Flag 44 alone leaves

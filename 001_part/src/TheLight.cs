@@ -34,12 +34,12 @@ public class TheLight : MonoBehaviour
             {
                 // Stops the distance updates so the sequence starts only once.
                 blocked = true;
-                StartCoroutine(Lala());
+                StartCoroutine(FadeOutAndLoad());
             }
         }
     }
 
-    public virtual IEnumerator Lala()
+    public virtual IEnumerator FadeOutAndLoad()
     {
         guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, 0.5f);
         // Dropping to y -10000 takes the player out of the level while the screen fades.
